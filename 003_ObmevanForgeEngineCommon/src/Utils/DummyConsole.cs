@@ -1,0 +1,42 @@
+using System.Diagnostics;
+using System.IO;
+
+namespace Obmevan.ForgeEngine.Common.Utils
+{
+    public static class DummyConsole
+    {
+        /// <summary>
+        /// Starts async reads of redirected streams so the child process does not block on full
+        /// pipes; the lines are discarded. Call only after Start.
+        /// </summary>
+        public static Process UseDummyConsole(this Process process)
+        {
+            if (process == null) return null;
+
+            var startInfo = process.StartInfo;
+            var fileName = Path.GetFileName(startInfo.FileName);
+
+            //重定向标准输出
+            if (startInfo.RedirectStandardOutput)
+            {
+                process.BeginOutputReadLine();
+                process.OutputDataReceived += (sender, e) =>
+                {
+                    if (string.IsNullOrWhiteSpace(e.Data)) return;
+                };
+            }
+
+            //重定向错误输出
+            if (startInfo.RedirectStandardError)
+            {
+                process.BeginErrorReadLine();
+                process.ErrorDataReceived += (sender, e) =>
+                {
+                    if (string.IsNullOrWhiteSpace(e.Data)) return;
+                };
+            }
+
+            return process;
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using msclr.interop;
+
+namespace Obmevan.Libs.WebP;
+
+public static class WebPProvider
+{
+    /// <summary>
+    /// quantity goes to the native encoder unchanged, and its status code is returned as is.
+    /// </summary>
+    public static unsafe int Encode(string inputFilePath, string outputFilePath, float quantity)
+    {
+        // ref: https://learn.microsoft.com/en-us/cpp/dotnet/how-to-convert-system-string-to-standard-native-string-pointer-for-cpp-cli
+        var context = new marshal_context();
+
+        // These native strings belong to context and stay valid only while it is alive, so the
+        // encode call must come before it is released.
+        char* pInputFilePath = context.marshal_as( inputFilePath );
+        char* pOutputFilePath = context.marshal_as( outputFilePath );
+
+        // 参考
+        // https://developers.google.com/speed/webp/docs/cwebp
+        int re = Module1.encode_webp( (sbyte*)pInputFilePath, (sbyte*)pOutputFilePath, quantity );
+        return re;
+    }
+}

@@ -1,0 +1,36 @@
+using System;
+using System.Reflection;
+
+namespace Obmevan.ForgeEngine.LicenseProxy.Types
+{
+    /// <summary>
+    /// Bit flags over a 64-bit base; each function gets one bit, and only the low sixteen are
+    /// named.
+    /// </summary>
+    [Serializable]
+    [Obfuscation(ApplyToMembers = false)]
+    [System.Flags]
+    public enum FuncType : Int64
+    {
+        None = 0,
+        Func00 = 1,
+        Func01 = 2,
+        Func02 = 4,
+        Func03 = 8,
+
+        Func04 = 16,
+        Func05 = 32,
+        Func06 = 64,
+        Func07 = 128,
+
+        Func08 = 256,
+        Func09 = 512,
+        Func10 = 1024,
+        Func11 = 2048,
+
+        Func12 = 4096,
+        Func13 = 8192,
+        Func14 = 16384,
+        Func15 = 32768,
+    }
+}
