@@ -1,0 +1,23 @@
+using System;
+
+namespace Examples
+{
+    /// <summary>
+    /// Runs one short example per library part; each prints what the part computed.
+    /// </summary>
+    internal static class Program
+    {
+        private static void Main()
+        {
+            Run("003 Obmevan.ForgeEngine.Common", CommonExample.Run);
+            Run("004 Obmevan.ForgeEngine.Dwf.Base", DwfBaseExample.Run);
+            Run("005 Obmevan.ForgeEngine.Georeferncing", GeoreferncingExample.Run);
+        }
+
+        private static void Run(string name, Action example)
+        {
+            Console.WriteLine("== " + name);
+            example();
+        }
+    }
+}
