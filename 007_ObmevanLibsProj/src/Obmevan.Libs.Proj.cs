@@ -885,8 +885,11 @@ namespace Obmevan.Libs.Proj
         public ProjCoordinateSystemType GetCoordinateSystemType(ProjTransform trans)
         {
             ProjCoordinateSystemType result;
-            // Unlike AsWKT, trans is not checked for null.
-            PJ_COORDINATE_SYSTEM_TYPE nativeType = Module1.proj_cs_get_type(_pj_context, trans.GetNative());
+            // Unlike AsWKT, trans is not checked for null. PROJ reads the type from the CRS's
+            // coordinate system, which is destroyed once read.
+            PJconsts* cs = Module1.proj_crs_get_coordinate_system(_pj_context, trans.GetNative());
+            PJ_COORDINATE_SYSTEM_TYPE nativeType = Module1.proj_cs_get_type(_pj_context, cs);
+            Module1.proj_destroy(cs);
             // PJ_CS_TYPE_SPHERICAL maps to SPHERICAL. The managed member named
             // PJ_CS_TYPE_SPHERICAL is never produced by this switch.
             switch (nativeType)
@@ -992,7 +995,7 @@ namespace msclr.interop
     /// Collects objects that must live as long as the native strings made from them. Disposing the
     /// context disposes every IDisposable in the list, in insertion order.
     /// </summary>
-    internal class marshal_context : IDisposable
+    internal partial class marshal_context : IDisposable
     {
         public class CleanupScope
         {
@@ -1035,7 +1038,7 @@ namespace msclr.interop
     /// Holds one native character buffer that is freed through ev on disposal. The pointer is not
     /// reset afterwards, so disposing twice passes the same pointer again.
     /// </summary>
-    unsafe internal class NativePointer : context_node_base, IDisposable
+    unsafe internal partial class NativePointer : context_node_base, IDisposable
     {
         private sbyte* _ptr;
 
