@@ -9,6 +9,7 @@ namespace Examples
     {
         private static void Main()
         {
+            Run("001 Autodesk.WebServices", WebServicesExample.Run);
             Run("003 Obmevan.ForgeEngine.Common", CommonExample.Run);
             Run("004 Obmevan.ForgeEngine.Dwf.Base", DwfBaseExample.Run);
             Run("005 Obmevan.ForgeEngine.Georeferncing", GeoreferncingExample.Run);
