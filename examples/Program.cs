@@ -13,6 +13,7 @@ namespace Examples
             Run("003 Obmevan.ForgeEngine.Common", CommonExample.Run);
             Run("004 Obmevan.ForgeEngine.Dwf.Base", DwfBaseExample.Run);
             Run("005 Obmevan.ForgeEngine.Georeferncing", GeoreferncingExample.Run);
+            Run("006 Obmevan.Libs", LibsExample.Run);
             Run("007 Obmevan.Libs.Proj", ProjExample.Run);
         }
 

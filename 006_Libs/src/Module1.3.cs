@@ -6,14 +6,6 @@ using NativeInterop;
 
 internal partial class Module1
 {
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void delete(void* p, ulong size);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void delete(void* p);
-
 	internal static unsafe void CopyElements(nc* self, ulong size, Element* val)
 	{
 		cpv((FixedRecord24K*) self, size, val);

@@ -1,4 +1,7 @@
 using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Runtime.CompilerServices;
 using System.Runtime.ConstrainedExecution;
 using System.Runtime.InteropServices;
@@ -115,17 +118,17 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void delete(void* p0, ulong p1);
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="memmove", SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void* memmove(void* p0, void* p1, ulong p2);
 
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="fabs", SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern double fabs(double p0);
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="dbn", SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern void dbn();
@@ -139,7 +142,7 @@ internal partial class Module1
     internal static extern unsafe void* @new(ulong p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="_invalid_parameter_noinfo_noreturn", SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern void _invalid_parameter_noinfo_noreturn();
 
@@ -151,39 +154,39 @@ internal partial class Module1
     /// Raises a native C++ exception. p0 is the exception object and p1 its throw description; it
     /// does not return.
     /// </summary>
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="_CxxThrowException", SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern unsafe void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="__CxxUnregisterExceptionObject", SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern unsafe void __CxxUnregisterExceptionObject(void* p0, int p1);
 
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="__CxxQueryExceptionSize", SetLastError=true)]
     internal static extern int __CxxQueryExceptionSize();
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="__CxxDetectRethrow", SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int __CxxDetectRethrow(void* p0);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="__CxxRegisterExceptionObject", SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern unsafe int __CxxRegisterExceptionObject(void* p0, void* p1);
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="__CxxExceptionFilter", SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="dbo", SetLastError=true)]
     internal static extern unsafe void dbo(sbyte* p0);
 
     /// <summary>
@@ -211,17 +214,12 @@ internal partial class Module1
     /// callers can size the buffer first. p7 is set nonzero when a character had no mapping and the
     /// default character was used.
     /// </summary>
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="WideCharToMultiByte", SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int WideCharToMultiByte(uint p0, uint p1, char* p2, int p3, sbyte* p4, int p5, sbyte* p6, int* p7);
 
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void* memset(void* p0, int p1, ulong p2);
-
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="free", SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void free(void* p0);
@@ -231,27 +229,27 @@ internal partial class Module1
     internal static extern unsafe void* dbt(ulong p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="_errno", SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int* _errno();
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="_invalid_parameter_noinfo", SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern void _invalid_parameter_noinfo();
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="__std_exception_copy", SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern unsafe void __std_exception_copy(__std_exception_data* p0, __std_exception_data* p1);
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="dbu", SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern unsafe void dbu(sbyte* p0);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="memcpy", SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern unsafe void* memcpy(void* p0, void* p1, ulong p2);
 
@@ -265,7 +263,7 @@ internal partial class Module1
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="__std_exception_destroy", SetLastError=true)]
     internal static extern unsafe void __std_exception_destroy(__std_exception_data* p0);
 
     /// <summary>
@@ -273,6 +271,7 @@ internal partial class Module1
     /// p7 the target error; p9, when not null, receives the error actually reached. The destination
     /// p0 must hold p2 indices, because the result can be as large as the input.
     /// </summary>
+    [DllImport("meshoptimizer", CallingConvention=CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe ulong meshopt_simplify(uint* p0, uint* p1, ulong p2, float* p3, ulong p4, ulong p5, ulong p6, float p7, uint p8, float* p9);
@@ -281,10 +280,12 @@ internal partial class Module1
     /// Returns 0 on success and a negative value when the encoded data is malformed or does not
     /// match the given counts.
     /// </summary>
+    [DllImport("meshoptimizer", CallingConvention=CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int meshopt_decodeIndexSequence(void* p0, ulong p1, ulong p2, byte* p3, ulong p4);
 
+    [DllImport("meshoptimizer", CallingConvention=CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int meshopt_decodeIndexBuffer(void* p0, ulong p1, ulong p2, byte* p3, ulong p4);
@@ -293,6 +294,7 @@ internal partial class Module1
     /// Output must be at least meshopt_encodeIndexSequenceBound bytes; the return value is the
     /// number of bytes actually written, or 0 if p1 was too small.
     /// </summary>
+    [DllImport("meshoptimizer", CallingConvention=CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe ulong meshopt_encodeIndexSequence(byte* p0, ulong p1, uint* p2, ulong p3);
@@ -301,6 +303,7 @@ internal partial class Module1
     /// Same contract as the sequence encoder: size p1 from meshopt_encodeIndexBufferBound, and a
     /// return of 0 means the buffer was too small. p3 must be a multiple of 3 (whole triangles).
     /// </summary>
+    [DllImport("meshoptimizer", CallingConvention=CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe ulong meshopt_encodeIndexBuffer(byte* p0, ulong p1, uint* p2, ulong p3);
@@ -309,10 +312,12 @@ internal partial class Module1
     /// Reports how many vertex bytes a GPU fetch would touch relative to the vertex data size; p3
     /// is the vertex stride in bytes.
     /// </summary>
+    [DllImport("meshoptimizer", CallingConvention=CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     internal static extern unsafe meshopt_VertexFetchStatistics meshopt_analyzeVertexFetch(uint* p0, ulong p1, ulong p2, ulong p3);
 
+    [DllImport("meshoptimizer", CallingConvention=CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe meshopt_OverdrawStatistics meshopt_analyzeOverdraw(uint* p0, ulong p1, float* p2, ulong p3, ulong p4);
@@ -321,6 +326,7 @@ internal partial class Module1
     /// p3 is the cache size in vertices, p4 the warp size and p5 the primitive group size. The
     /// statistics show how well the index order reuses the post-transform cache.
     /// </summary>
+    [DllImport("meshoptimizer", CallingConvention=CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     internal static extern unsafe meshopt_VertexCacheStatistics meshopt_analyzeVertexCache(uint* p0, ulong p1, ulong p2, uint p3, uint p4, uint p5);
@@ -329,6 +335,7 @@ internal partial class Module1
     /// Fills p0 with a remap that reorders vertices by first use. Returns the count of vertices
     /// referenced, which can be below p3 when some vertices are unused.
     /// </summary>
+    [DllImport("meshoptimizer", CallingConvention=CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe ulong meshopt_optimizeVertexFetchRemap(uint* p0, uint* p1, ulong p2, ulong p3);
@@ -338,10 +345,12 @@ internal partial class Module1
     /// exchange for lower overdraw. Run this after meshopt_optimizeVertexCache, because it reorders
     /// the triangle clusters that step produces.
     /// </summary>
+    [DllImport("meshoptimizer", CallingConvention=CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     internal static extern unsafe void meshopt_optimizeOverdraw(uint* p0, uint* p1, ulong p2, float* p3, ulong p4, ulong p5, float p6);
 
+    [DllImport("meshoptimizer", CallingConvention=CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     internal static extern unsafe void meshopt_optimizeVertexCache(uint* p0, uint* p1, ulong p2, ulong p3);
@@ -350,6 +359,7 @@ internal partial class Module1
     /// Applies a remap from meshopt_generateVertexRemapMulti or meshopt_optimizeVertexFetchRemap;
     /// p0 and p1 may be the same buffer.
     /// </summary>
+    [DllImport("meshoptimizer", CallingConvention=CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void meshopt_remapIndexBuffer(uint* p0, uint* p1, ulong p2, uint* p3);
@@ -358,6 +368,7 @@ internal partial class Module1
     /// Returns the unique vertex count. Vertices are merged only when they are equal in every one
     /// of the p5 streams. For example, 4 corners each repeated in 2 triangles (6 entries) give 4.
     /// </summary>
+    [DllImport("meshoptimizer", CallingConvention=CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe ulong meshopt_generateVertexRemapMulti(uint* p0, uint* p1, ulong p2, ulong p3, meshopt_Stream* p4, ulong p5);
@@ -366,10 +377,12 @@ internal partial class Module1
     /// Returns 0 on success. p2 is the vertex size in bytes and must match the value used to encode
     /// the data.
     /// </summary>
+    [DllImport("meshoptimizer", CallingConvention=CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int meshopt_decodeVertexBuffer(void* p0, ulong p1, ulong p2, byte* p3, ulong p4);
 
+    [DllImport("meshoptimizer", CallingConvention=CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe ulong meshopt_encodeVertexBuffer(byte* p0, ulong p1, void* p2, ulong p3, ulong p4);
@@ -378,14 +391,17 @@ internal partial class Module1
     /// Worst-case encoded size for p0 vertices of p1 bytes each. Allocate this much before
     /// encoding, because the encoder does not grow its output.
     /// </summary>
+    [DllImport("meshoptimizer", CallingConvention=CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     internal static extern ulong meshopt_encodeVertexBufferBound(ulong p0, ulong p1);
 
+    [DllImport("meshoptimizer", CallingConvention=CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     internal static extern ulong meshopt_encodeIndexSequenceBound(ulong p0, ulong p1);
 
+    [DllImport("meshoptimizer", CallingConvention=CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     internal static extern ulong meshopt_encodeIndexBufferBound(ulong p0, ulong p1);
@@ -394,6 +410,7 @@ internal partial class Module1
     /// Selects the index codec format version, which affects all later index encodes. Decoders must
     /// support the version written.
     /// </summary>
+    [DllImport("meshoptimizer", CallingConvention=CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern void meshopt_encodeIndexVersion(int p0);
@@ -402,165 +419,198 @@ internal partial class Module1
     /// Vertices are moved to the positions given in the remap p4, and the result is compacted into
     /// p0; p2 is the source count and p3 the vertex size.
     /// </summary>
+    [DllImport("meshoptimizer", CallingConvention=CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void meshopt_remapVertexBuffer(void* p0, void* p1, ulong p2, ulong p3, uint* p4);
 
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="strlen", SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe ulong strlen(sbyte* p0);
 
     /// <summary>
-    /// Returns a status code; p2 is the quality value passed to the WebP encoder.
+    /// Returns a status code; p2 is the quality value passed to the WebP encoder. p0 and p1 are
+    /// the UTF-16 paths of the input image (PNG, JPEG, BMP) and of the WebP file to write. 0 is
+    /// success, 1 a missing input, 2 an unreadable one, 3 a failed encode.
     /// </summary>
-    [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    internal static extern unsafe int encode_webp(sbyte* p0, sbyte* p1, float p2);
+    internal static unsafe int encode_webp(sbyte* p0, sbyte* p1, float p2)
+    {
+        var input = new string((char*)p0);
+        if (!File.Exists(input)) return 1;
+        Bitmap image;
+        try
+        {
+            image = new Bitmap(input);
+        }
+        catch (ArgumentException)
+        {
+            return 2;
+        }
+        using (image)
+        {
+            var pixels = image.LockBits(new Rectangle(0, 0, image.Width, image.Height), ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
+            byte* webp;
+            var size = WebPEncodeBGRA((byte*)pixels.Scan0, image.Width, image.Height, pixels.Stride, p2, &webp);
+            image.UnlockBits(pixels);
+            if (size == 0) return 3;
+            var bytes = new byte[(int)size];
+            Marshal.Copy((IntPtr)webp, bytes, 0, bytes.Length);
+            WebPFree(webp);
+            File.WriteAllBytes(new string((char*)p1), bytes);
+            return 0;
+        }
+    }
+
+    [DllImport("webp", CallingConvention=CallingConvention.Cdecl)]
+    private static extern unsafe ulong WebPEncodeBGRA(byte* bgra, int width, int height, int stride, float quality_factor, byte** output);
+
+    [DllImport("webp", CallingConvention=CallingConvention.Cdecl)]
+    private static extern unsafe void WebPFree(void* ptr);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="dbw", SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern unsafe NativeInterop.dg* dbw(NativeInterop.dg* p0, NativeInterop.dh* p1, [MarshalAs(UnmanagedType.U1)] bool p2, int p3);
 
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="dbx", SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void dbx(NativeInterop.dh* p0, sbyte* p1, sbyte* p2, sbyte* p3);
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="dbx", SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void dbx(NativeInterop.dh* p0, sbyte* p1, sbyte* p2);
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="dby", SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern unsafe sbyte* dby(NativeInterop.dh* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="dbz", SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void dbz(NativeInterop.dh* p0, sbyte* p1, sbyte* p2, sbyte* p3);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="dca", SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern unsafe sbyte* dca(NativeInterop.dh* p0);
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="dcb", SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern unsafe sbyte* dcb(NativeInterop.dh* p0);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="dcc", SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern unsafe sbyte* dcc(NativeInterop.dh* p0);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="dcd", SetLastError=true)]
     internal static extern unsafe NativeInterop.di* dcd(NativeInterop.di* p0);
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="dce", SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern unsafe NativeInterop.dh* dce(NativeInterop.dh* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="dcf", SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe NativeInterop.dh* dcf(NativeInterop.di* p0);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="dcg", SetLastError=true)]
     internal static extern unsafe void dcg(NativeInterop.di* p0, int p1, [MarshalAs(UnmanagedType.U1)] bool p2);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="dch", SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern unsafe int dch(NativeInterop.dh* p0);
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="dci", SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern unsafe bool dci(NativeInterop.dg* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
 
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="dcj", SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern unsafe bool dcj(NativeInterop.db* p0, short p1, sbyte p2);
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="dck", SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern unsafe int dck(NativeInterop.dh* p0);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="dcl", SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern unsafe ulong dcl(NativeInterop.locale.facet** p0, NativeInterop.locale* p1);
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="dcm", SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern void dcm(int p0);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="dcn", SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern unsafe ulong dcn(NativeInterop.locale.id* p0);
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="dco", SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe NativeInterop.locale._Locimp* dco();
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="dcp", SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern void dcp(int p0);
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="dcq", SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern unsafe long dcq(NativeInterop.ios_base* p0);
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="dcq", SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern unsafe long dcq(NativeInterop.ios_base* p0, long p1);
 
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="dcr", SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe NativeInterop.locale* dcr(NativeInterop.ios_base* p0, NativeInterop.locale* p1);
 
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="dcs", SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void dcs(NativeInterop.dh* p0);
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="dct", SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern unsafe sbyte* dct(NativeInterop.dh* p0);
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="dcu", SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern unsafe sbyte* dcu(NativeInterop.dh* p0);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="dcv", SetLastError=true)]
     internal static extern unsafe void dcv(NativeInterop.dg* p0);
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="dcw", SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern unsafe void dcw(NativeInterop.di* p0);
@@ -574,58 +624,58 @@ internal partial class Module1
     internal static extern unsafe NativeInterop.dd* ts2ws(NativeInterop.dd* p0, NativeInterop.NarrowString* p1);
 
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="dcy", SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern unsafe bool dcy(NativeInterop.ios_base* p0);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="wcslen", SetLastError=true)]
     internal static extern unsafe ulong wcslen(char* p0);
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="wcscpy", SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern unsafe char* wcscpy(char* p0, char* p1);
 
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="dcz", SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern unsafe bool dcz(NativeInterop.ios_base* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="dda", SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int dda(NativeInterop.ios_base* p0);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="ddc", SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern unsafe int ddc(NativeInterop.dh* p0, sbyte p1);
 
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="ddd", SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe NativeInterop.df* ddd(NativeInterop.df* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="dde", SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe long dde(NativeInterop.dh* p0, sbyte* p1, long p2);
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="ddf", SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern unsafe sbyte ddf(NativeInterop.di* p0);
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="ddg", SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern unsafe void ddg(NativeInterop.df* p0);
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="ddh", SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern unsafe NativeInterop.df* ddh(NativeInterop.di* p0);
@@ -639,7 +689,7 @@ internal partial class Module1
     internal static extern uint thread_hardware_concurrency();
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="ddi", SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern bool ddi();
@@ -650,7 +700,7 @@ internal partial class Module1
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="strtof", SetLastError=true)]
     internal static extern unsafe float strtof(sbyte* p0, sbyte** p1);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -670,17 +720,17 @@ internal partial class Module1
     internal static extern unsafe void ddn(ktxApp* p0);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="exit", SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern void exit(int p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="ddo", SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe NativeInterop.de* ddo(NativeInterop.de* p0, NativeInterop.dh* p1, int p2);
 
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="ddb", SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe NativeInterop.df* ddb(NativeInterop.df* p0, int p1);
 
@@ -689,12 +739,12 @@ internal partial class Module1
     internal static extern unsafe void ddp(basisu.Resampler* p0);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="ddq", SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern unsafe void ddq(NativeInterop.de* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="malloc", SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void* malloc(ulong p0);
 
@@ -712,7 +762,7 @@ internal partial class Module1
     internal static extern unsafe basisu.Resampler* ddt(basisu.Resampler* p0, int p1, int p2, int p3, int p4, basisu.Resampler.Boundary_Op p5, float p6, float p7, sbyte* p8, basisu.Resampler.Contrib_List* p9, basisu.Resampler.Contrib_List* p10, float p11, float p12, float p13, float p14);
 
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="roundf", SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern float roundf(float p0);
 
@@ -761,31 +811,31 @@ internal partial class Module1
     internal static extern unsafe lodepng.State* ddv(lodepng.State* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="ferror", SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int ferror(_iobuf* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="feof", SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int feof(_iobuf* p0);
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="ftell", SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int ftell(_iobuf* p0);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="memcmp", SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern unsafe int memcmp(void* p0, void* p1, ulong p2);
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="fread", SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe ulong fread(void* p0, ulong p1, ulong p2, _iobuf* p3);
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="strerror", SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe sbyte* strerror(int p0);
@@ -795,45 +845,45 @@ internal partial class Module1
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="fseek", SetLastError=true)]
     internal static extern unsafe int fseek(_iobuf* p0, int p1, int p2);
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="powf", SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern float powf(float p0, float p1);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="ddb", SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern unsafe NativeInterop.df* ddb(NativeInterop.df* p0, ulong p1);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="fclose", SetLastError=true)]
     internal static extern unsafe int fclose(_iobuf* p0);
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="strcmp", SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern unsafe int strcmp(sbyte* p0, sbyte* p1);
 
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="ungetc", SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int ungetc(int p0, _iobuf* p1);
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="fgets", SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe sbyte* fgets(sbyte* p0, int p1, _iobuf* p2);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="getc", SetLastError=true)]
     internal static extern unsafe int getc(_iobuf* p0);
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="rewind", SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern unsafe void rewind(_iobuf* p0);
@@ -851,33 +901,33 @@ internal partial class Module1
     /// resolve. Returns null on failure, with the cause in errno.
     /// </summary>
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="_wfopen", SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe _iobuf* _wfopen(char* p0, char* p1);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="memchr", SetLastError=true)]
     internal static extern unsafe void* memchr(void* p0, int p1, ulong p2);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="fopen", SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern unsafe _iobuf* fopen(sbyte* p0, sbyte* p1);
 
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="dda", SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int dda(NativeInterop.ios_base* p0, int p1);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="ddy", SetLastError=true)]
     internal static extern unsafe void ddy(NativeInterop.ios_base* p0, int p1);
 
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="dea", SetLastError=true)]
     internal static extern unsafe int dea(NativeInterop.dh* p0);
 
     [SuppressUnmanagedCodeSecurity]
@@ -912,17 +962,17 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void* _getFiberPtrId();
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="_cexit", SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern void _cexit();
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="Sleep", SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern void Sleep(uint p0);
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="abort", SetLastError=true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern void abort();
@@ -935,7 +985,7 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern void __security_init_cookie();
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="__FrameUnwindFilter", SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern unsafe int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
@@ -954,7 +1004,7 @@ internal partial class Module1
     internal static extern void _Init_thread_notify();
 
     [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="terminate", SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern void terminate();
 }

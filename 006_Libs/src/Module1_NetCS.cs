@@ -12,14 +12,6 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void* memset(void* destination, int value, ulong size);
 
-    [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    internal static extern unsafe int meshopt_decodeIndexSequence(void* destination, ulong index_count, ulong index_size, byte* buffer, ulong buffer_size);
-
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int meshopt_decodeIndexBuffer(void* destination, ulong index_count, ulong index_size, byte* buffer, ulong buffer_size);
-
     /// <summary>
     /// Releasing the exception object through its base type is the only step. The logic_error and
     /// out_of_range helpers funnel into it.

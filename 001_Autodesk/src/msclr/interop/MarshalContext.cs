@@ -23,6 +23,16 @@ namespace msclr.interop
 		}
 
 		/// <summary>
+		/// A null-terminated UTF-16 copy of the text, owned by this context until it is disposed.
+		/// </summary>
+		public unsafe char* marshal_as(string _from_object)
+		{
+			char* result;
+			_clean_up_list.AddLast(new StringMarshaler(&result, _from_object));
+			return result;
+		}
+
+		/// <summary>
 		/// Disposes every node that implements IDisposable; other objects in the list are skipped.
 		/// </summary>
 		private void DisposeNodes()
