@@ -15,6 +15,7 @@ namespace Examples
             Run("005 Obmevan.ForgeEngine.Georeferncing", GeoreferncingExample.Run);
             Run("006 Obmevan.Libs", LibsExample.Run);
             Run("007 Obmevan.Libs.Proj", ProjExample.Run);
+            Run("008 Obmevan.ForgeEngine.LicenseProxy", LicenseProxyExample.Run);
         }
 
         private static void Run(string name, Action example)
