@@ -1,18 +1,14 @@
 using System;
 using System.Windows;
 using System.Windows.Input;
-using AlneVel.Core.Message;
 using System.Windows.Controls;
 using MessageBox = System.Windows.MessageBox;
-using AlneVel.Core.Services;
-using AlneVel.Core.Domain;
 using AlneVel.Core.Commons;
 using AlneVel.Core.Log;
 using AlneVel.Core.Task;
 using AlneVel.Core.Utils;
 using AlneVel.UC.Win;
 using Button = System.Windows.Controls.Button;
-using AlneVel.UC.Program;
 using AlneVel.UC.Panel;
 
 namespace AlneVel

@@ -1,0 +1,9 @@
+namespace AlneVel.Core.Service
+{
+    /// <summary>
+    /// The base of the program's services.
+    /// </summary>
+    public abstract class BaseService
+    {
+    }
+}
