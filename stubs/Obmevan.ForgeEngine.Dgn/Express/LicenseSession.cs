@@ -71,7 +71,7 @@ namespace Obmevan.ForgeEngine.Dgn.Express
 
         public static bool ShowLicenseDialog(string clientId, string appName, string appVersion, IWin32Window parent, Action<byte[]> deployAction = null)
         {
-            return ShowLicenseDialog(new LicenseSession(clientId, appName, appVersion), parent, deployAction);
+            return ShowLicenseDialog(new LicenseSession(clientId, appName, appVersion, null), parent, deployAction);
         }
 
         /// <summary>
