@@ -19,9 +19,10 @@ namespace AlneVel.Core.Log
         {
             lock (_Lock)
             {
+                var now = DateTime.Now;
                 Directory.CreateDirectory(LogFileSavePath);
-                File.AppendAllText(Path.Combine(LogFileSavePath, DateTime.Now.ToString("yyyyMMdd") + ".log"),
-                    $"{DateTime.Now:yyyy-MM-dd HH:mm:ss} {message}{Environment.NewLine}");
+                File.AppendAllText(Path.Combine(LogFileSavePath, now.ToString("yyyyMMdd") + ".log"),
+                    $"{now:yyyy-MM-dd HH:mm:ss} {message}{Environment.NewLine}");
             }
         }
     }

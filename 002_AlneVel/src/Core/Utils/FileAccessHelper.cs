@@ -33,9 +33,11 @@ namespace AlneVel.Core.Utils
         {
             try
             {
-                if (!File.Exists(target) || !Md5(source).SequenceEqual(Md5(target)))
-                    File.Copy(source, target, true);
-                return Md5(source).SequenceEqual(Md5(target));
+                var sourceMd5 = Md5(source);
+                if (File.Exists(target) && sourceMd5.SequenceEqual(Md5(target)))
+                    return true;
+                File.Copy(source, target, true);
+                return sourceMd5.SequenceEqual(Md5(target));
             }
             catch (Exception err) when (err is IOException || err is UnauthorizedAccessException)
             {
