@@ -55,9 +55,9 @@ namespace AlneVel
             if (!bIsAdministrator)
             {
                 // When not elevated, relaunch this executable with the runas verb, which needs
-                // UseShellExecute, passing on only the first argument.
+                // UseShellExecute, passing on only the first argument, quoted so that it stays one.
                 ProcessStartInfo proc = new ProcessStartInfo(Assembly.GetExecutingAssembly().CodeBase);
-                proc.Arguments = args;
+                proc.Arguments = args == null ? null : "\"" + args + "\"";
                 proc.UseShellExecute = true;
                 proc.Verb = "runas";
                 try

@@ -31,7 +31,7 @@ namespace Tests.AlneVel
             Directory.CreateDirectory(_Root);
             Environment.SetEnvironmentVariable("ProgramData", Path.Combine(_Root, "ProgramData"));
             foreach (var name in new[] { EventDefine.install_process_start, EventDefine.install_process_doing, EventDefine.install_process_done, EventDefine.install_process_fail,
-                EventDefine.uninstall_process_start, EventDefine.uninstall_process_doing, EventDefine.uninstall_process_done })
+                EventDefine.uninstall_process_start, EventDefine.uninstall_process_doing, EventDefine.uninstall_process_done, EventDefine.uninstall_process_fail })
             {
                 _Handlers[name] = data => _Events.Add(name + ":" + data.Percent);
                 EventBusService.Instance.Subscribe(name, _Handlers[name]);
@@ -127,6 +127,28 @@ namespace Tests.AlneVel
         {
             InstallProcessService.Instance.UninstallProcessStart();
             Assert.Equal(new[] { EventDefine.uninstall_process_done + ":100" }, _Events);
+        }
+
+        [Fact]
+        public void UninstallWithoutAReadableFileList()
+        {
+            var target = Path.Combine(_Root, "target");
+            Directory.CreateDirectory(target);
+            var entry = new TornetixInstallInfoEntity { RegistryKeyNodeName = InstallInfoDefine.menuNameTwo, InstallLocation = target, UninstallExePath = Path.Combine(target, "AlneVel.exe"), InstallerVersion = InstallInfoDefine.安装程序版本_二代 };
+            RegistryKeyUtil.RegisteUninstallInfo(entry);
+
+            // No file list: the folder and the entry still go, and the uninstall is done.
+            InstallProcessService.Instance.UninstallProcessStart();
+            Assert.Equal(EventDefine.uninstall_process_done + ":10", _Events.Last());
+            Assert.False(Directory.Exists(target));
+            Assert.Null(RegistryKeyUtil.ReadInstallTornetixMasterTwo());
+
+            // A broken file list fails the uninstall, and says so.
+            RegistryKeyUtil.RegisteUninstallInfo(entry);
+            FileAccessHelper.WriteTxtFile("{", Path.Combine(_Root, "ProgramData", "TornetixMaster", "Cache", "fileList.conf"));
+            _Events.Clear();
+            InstallProcessService.Instance.UninstallProcessStart();
+            Assert.Equal(EventDefine.uninstall_process_fail + ":0", _Events.Last());
         }
 
         [Fact]

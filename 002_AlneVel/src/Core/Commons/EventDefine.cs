@@ -13,5 +13,6 @@ namespace AlneVel.Core.Commons
         public const string uninstall_process_start = nameof(uninstall_process_start);
         public const string uninstall_process_doing = nameof(uninstall_process_doing);
         public const string uninstall_process_done = nameof(uninstall_process_done);
+        public const string uninstall_process_fail = nameof(uninstall_process_fail);
     }
 }

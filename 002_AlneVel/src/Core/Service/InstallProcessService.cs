@@ -77,7 +77,7 @@ namespace AlneVel.Core.Service
                 {
                     try
                     {
-                        Process p = Process.Start(uninstallString.ExePath, uninstallString.ExeArgs);
+                        using Process p = Process.Start(uninstallString.ExePath, uninstallString.ExeArgs);
                         if (p != null)
                         {
                             // Blocks until the old uninstaller exits, so the caller continues only
@@ -123,7 +123,7 @@ namespace AlneVel.Core.Service
                 {
                     try
                     {
-                        Process p =  Process.Start(uninstallString.ExePath, uninstallString.ExeArgs);
+                        using Process p =  Process.Start(uninstallString.ExePath, uninstallString.ExeArgs);
                         if (p != null)
                         {
                             p.WaitForExit();
@@ -368,14 +368,13 @@ namespace AlneVel.Core.Service
         public ResultEntity UninstallProcessStart()
         {
             // Removes only the install found by ReadInstallTornetixMasterTwo, using the recorded file
-            // list. Exceptions are logged without sending a fail event, and the result never gets
+            // list. Exceptions are logged and send uninstall_process_fail, and the result never gets
             // a code.
             ResultEntity result = new ResultEntity();
+            ModelData modelData = new ModelData();//**进度通知 
 
             try
             {
-                ModelData modelData = new ModelData();//**进度通知 
-
                 //   从注册表安装项中读取卸载路径 
                 //soft/Microsoft/Windows/CurrentVersion/Uninstall/ 对应一个数组列表
                 TornetixInstallInfoEntity tornetixInstallInfoEntity = RegistryKeyUtil.ReadInstallTornetixMasterTwo();
@@ -400,8 +399,14 @@ namespace AlneVel.Core.Service
                 // 读取安装 （filelist） 
                 string fileListJson = FileAccessHelper.ReaderTxtFile(fileListUrl);
                 InstallfileListEntity installfileListEntity = JsonHelper.Deserialize<InstallfileListEntity>(fileListJson);
-                // A missing or unreadable list counts as 0 files, so only the directory, registry
-                // and shortcut steps run.
+                // A missing or empty list counts as 0 files, so only the directory, registry and
+                // shortcut steps run, on the folder and the entry the registry names.
+                if (installfileListEntity == null)
+                {
+                    installfileListEntity = new InstallfileListEntity { InstallPath = tornetixInstallInfoEntity.InstallLocation };
+                    installfileListEntity.RegeditUninstall.Add(tornetixInstallInfoEntity.RegistryKeyNodeName);
+                    installfileListEntity.RegeditClassesRoot.Add(InstallInfoDefine.menuNameTwo);
+                }
                 int fileCount = installfileListEntity == null? 0 : installfileListEntity.FileList.Count;
 
                 int progressAll = 90;
@@ -457,6 +462,7 @@ namespace AlneVel.Core.Service
             catch (Exception err)
             {
                 AlneVel.Core.Log.LogService.Log(err.StackTrace);
+                EventBusService.Instance.OnClickMouseInvoke(EventDefine.uninstall_process_fail, modelData);
             }
 
             return result;

@@ -55,6 +55,7 @@ namespace AlneVel.UC.Panel
             bus.Subscribe(EventDefine.install_process_done, data => Show(data, "安装完成", true));
             bus.Subscribe(EventDefine.install_process_fail, data => Show(data, "安装失败", true));
             bus.Subscribe(EventDefine.uninstall_process_done, data => Show(data, "卸载完成", true));
+            bus.Subscribe(EventDefine.uninstall_process_fail, data => Show(data, "卸载失败", true));
 
             InstallCheckTask.Instance.StartTask();
             if (AppData.Callby == "-uninstallnow")
