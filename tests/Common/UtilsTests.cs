@@ -61,18 +61,20 @@ namespace Tests.Common
         [Fact]
         public void FileCleanerRemovesItsSessionOnDispose()
         {
-            string folder, file;
+            string folder, file, outside = Path.GetTempFileName();
             using (var cleaner = new FileCleaner("test"))
             {
                 Assert.Same(cleaner, FileCleaner.Default);
                 folder = cleaner.NewFolder("tmp");
                 file = cleaner.NewFile(".txt");
                 File.WriteAllText(file, "x");
+                cleaner.AddPath(outside);
                 Assert.True(Directory.Exists(folder));
                 Assert.Equal(".txt", Path.GetExtension(file));
             }
             Assert.False(Directory.Exists(folder));
             Assert.False(File.Exists(file));
+            Assert.False(File.Exists(outside));
             Assert.Null(FileCleaner.Default);
         }
 

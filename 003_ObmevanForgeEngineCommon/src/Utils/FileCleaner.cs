@@ -70,8 +70,7 @@ namespace Obmevan.ForgeEngine.Common.Utils
         {
             lock (this._Items)
             {
-                // False marks a file; Dispose deletes only folders and the session folder, so a
-                // registered file outside the session folder is left in place.
+                // False marks a file; Dispose deletes it, wherever it lies.
                 this._Items[filePath] = false;
             }
         }
@@ -93,6 +92,10 @@ namespace Obmevan.ForgeEngine.Common.Utils
                     if (item.Value)
                     {
                         FileSystemUtility.DeleteFolder(item.Key);
+                    }
+                    else
+                    {
+                        FileSystemUtility.DeleteFile(item.Key);
                     }
                 }
                 // Deleting the session folder also removes everything made by NewFile and
