@@ -1095,7 +1095,7 @@ internal partial class Module1
 
 	internal unsafe static NativeInterop.NarrowString* AssignStringValue(NativeInterop.NarrowString* self, NativeInterop.NarrowString* _Right)
 	{
-		var result = AppendString(self, _Right);
+		var result = bkm(self, NarrowDataPointer(_Right), GetStringLength2(_Right));
 		return result;
 	}
 

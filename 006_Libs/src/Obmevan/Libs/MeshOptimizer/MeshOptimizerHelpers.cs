@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace Obmevan.Libs.MeshOptimizer;
 
@@ -40,9 +41,7 @@ public partial class MeshOptimizerProvider
 {
     public static string Version()
     {
-        // Converts with the current culture, so cultures using a comma decimal separator return
-        // "0,18".
-        return Convert.ToString( 0.18 );
+        return Convert.ToString( 0.18, CultureInfo.InvariantCulture );
     }
 
     /// <summary>

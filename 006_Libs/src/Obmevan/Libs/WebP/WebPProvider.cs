@@ -10,10 +10,10 @@ public static class WebPProvider
     public static unsafe int Encode(string inputFilePath, string outputFilePath, float quantity)
     {
         // ref: https://learn.microsoft.com/en-us/cpp/dotnet/how-to-convert-system-string-to-standard-native-string-pointer-for-cpp-cli
-        var context = new marshal_context();
+        using var context = new marshal_context();
 
         // These native strings belong to context and stay valid only while it is alive, so the
-        // encode call must come before it is released.
+        // encode call must come before it is released at the end of this method.
         char* pInputFilePath = context.marshal_as( inputFilePath );
         char* pOutputFilePath = context.marshal_as( outputFilePath );
 
