@@ -744,11 +744,8 @@ namespace Obmevan.Libs.Proj
         [return: MarshalAs(UnmanagedType.U1)]
         private bool SetDatabasePath(string dbPath)
         {
-            // Each call creates a new marshal_context and never disposes it. The native path
-            // buffer therefore stays with that object for as long as the object is not cleaned up.
-            marshal_context context = null;
-            
-            context = new marshal_context();
+            // The marshal_context frees the native path buffer when the call returns.
+            using marshal_context context = new marshal_context();
             bool result;
             sbyte* nativePath = context.fi(dbPath);
             int status = Module1.proj_context_set_database_path(this._pj_context, nativePath, null, null);
@@ -805,13 +802,11 @@ namespace Obmevan.Libs.Proj
             set
             {
                 
-                marshal_context context = null;
-                
-                context = new marshal_context();
+                using marshal_context context = new marshal_context();
                 sbyte* nativePath = context.fi(value);
-                // Unlike SetDatabasePath, the status of the native call is ignored, so a failed
-                // set leaves the old path in place without any signal.
-                Module1.proj_context_set_database_path(this._pj_context, nativePath, null, null);
+                // A failed set leaves the old path in place and is reported to the caller.
+                if (Module1.proj_context_set_database_path(this._pj_context, nativePath, null, null) != 1)
+                    throw new ArgumentException("PROJ cannot open the database " + value, nameof(value));
             }
         }
 
@@ -827,14 +822,14 @@ namespace Obmevan.Libs.Proj
             PJconsts* operation;
             int count;
             string[] result;
-            // The factory context is created before the null check but destroyed only in the
-            // success branch. When the list is null, it is not released here.
+            // The factory context is created before the null check and destroyed in both branches.
             PJ_OPERATION_FACTORY_CONTEXT* factory = Module1.proj_create_operation_factory_context(_pj_context, null);
             // Both arguments are dereferenced through GetNative, so passing a null wrapper throws
             // before any native call is made.
             list = Module1.proj_create_operations(_pj_context, from.GetNative(), to.GetNative(), factory);
             if (list == null)
             {
+                Module1.proj_operation_factory_context_destroy(factory);
                 result = null;
             }
             else

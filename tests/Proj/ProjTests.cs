@@ -18,7 +18,7 @@ namespace Tests.Proj
                 Assert.NotNull(searched.Create("EPSG:4326"));
 
                 var path = context.DatabasePath;
-                context.DatabasePath = "/no/such/folder/proj.db";
+                Assert.Throws<ArgumentException>(() => context.DatabasePath = "/no/such/folder/proj.db");
                 Assert.Equal(path, context.DatabasePath);
                 context.DatabasePath = path;
                 Assert.Equal(path, context.DatabasePath);
