@@ -179,6 +179,10 @@ namespace Tests.AlneVel
             Assert.True(InstallProcessService.Instance.BeforeInstall_UninstallTwo().ReadIsOk());
             Assert.Equal("-uninstallnow", File.ReadAllText(output).Trim());
             Assert.True(InstallProcessService.Instance.BeforeInstall_UninstallOne().ReadIsOk());
+
+            // An uninstaller that is gone fails the step instead of throwing.
+            File.Delete(script);
+            Assert.False(InstallProcessService.Instance.BeforeInstall_UninstallTwo().ReadIsOk());
         }
     }
 }

@@ -64,9 +64,9 @@ namespace AlneVel.Core.Service
         public ResultEntity BeforeInstall_UninstallOne()
         {
             // Counts as ok when there is nothing to remove: no first-generation entry, or an
-            // uninstall string that splits into neither form. Only an ArgumentException from
-            // Process.Start marks failure; other exceptions reach the caller, and a null process
-            // leaves the code unset.
+            // uninstall string that splits into neither form. An ArgumentException or a
+            // Win32Exception (the uninstaller is missing) from Process.Start marks failure; other
+            // exceptions reach the caller, and a null process leaves the code unset.
             ResultEntity result = new ResultEntity();
             TornetixInstallInfoEntity InstallInfo = RegistryKeyUtil.ReadInstallTornetixMasterOne();
 
@@ -86,7 +86,7 @@ namespace AlneVel.Core.Service
                             result.LetIsOk(true);
                         }
                     }
-                    catch (ArgumentException err)
+                    catch (Exception err) when (err is ArgumentException || err is System.ComponentModel.Win32Exception)
                     {
                         Log.LogService.Log(err.Message);
                         result.LetRequestFail();
@@ -130,7 +130,7 @@ namespace AlneVel.Core.Service
                             result.LetIsOk(true);
                         }
                     }
-                    catch (ArgumentException err)
+                    catch (Exception err) when (err is ArgumentException || err is System.ComponentModel.Win32Exception)
                     {
                         Log.LogService.Log(err.Message);
                         result.LetRequestFail();
