@@ -801,11 +801,8 @@ namespace Obmevan.Libs.Proj
             }
             set
             {
-                
-                using marshal_context context = new marshal_context();
-                sbyte* nativePath = context.fi(value);
                 // A failed set leaves the old path in place and is reported to the caller.
-                if (Module1.proj_context_set_database_path(this._pj_context, nativePath, null, null) != 1)
+                if (!SetDatabasePath(value))
                     throw new ArgumentException("PROJ cannot open the database " + value, nameof(value));
             }
         }

@@ -407,7 +407,7 @@ namespace AlneVel.Core.Service
                     installfileListEntity.RegeditUninstall.Add(tornetixInstallInfoEntity.RegistryKeyNodeName);
                     installfileListEntity.RegeditClassesRoot.Add(InstallInfoDefine.menuNameTwo);
                 }
-                int fileCount = installfileListEntity == null? 0 : installfileListEntity.FileList.Count;
+                int fileCount = installfileListEntity.FileList.Count;
 
                 int progressAll = 90;
                 int percent_deletefile = 5; //括号上一个
