@@ -1,5 +1,5 @@
 using Autodesk.WebServices;
-using b;
+using CrtImplementationDetails;
 using System;
 using System.IO;
 using System.Linq;
@@ -152,7 +152,7 @@ namespace Tests.WebServices
         {
             var exception = new ModuleLoadExceptionHandlerException("load failed", new InvalidOperationException("primary"), new ArgumentException("nested"));
             var text = exception.ToString();
-            var parts = new[] { "b.ModuleLoadExceptionHandlerException: load failed", "primary", "--- End of primary exception ---", "nested", "--- End of nested exception ---" };
+            var parts = new[] { "CrtImplementationDetails.ModuleLoadExceptionHandlerException: load failed", "primary", "--- End of primary exception ---", "nested", "--- End of nested exception ---" };
             var positions = parts.Select(p => text.IndexOf(p, StringComparison.Ordinal)).ToArray();
             Assert.DoesNotContain(-1, positions);
             Assert.Equal(positions.OrderBy(p => p), positions);

@@ -1,5 +1,4 @@
 using System;
-using msclr;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 
@@ -20,18 +19,16 @@ namespace Autodesk.WebServices
 	{
 		public CWebServicesConfiguration() 
 		{
-			string etmp;
-			etmp = "";
-			this.m_key = etmp;
-			this.m_secret = etmp;
-			this.m_serialNumber = etmp;
-			this.m_productLineCode = etmp;
-			this.m_cipUserId = etmp;
-			this.m_release = etmp;
-			this.m_master = etmp;
-			this.m_build = etmp;
-			this.m_featureName = etmp;
-			this.m_featureVersion = etmp;
+			this.m_key = "";
+			this.m_secret = "";
+			this.m_serialNumber = "";
+			this.m_productLineCode = "";
+			this.m_cipUserId = "";
+			this.m_release = "";
+			this.m_master = "";
+			this.m_build = "";
+			this.m_featureName = "";
+			this.m_featureVersion = "";
 			// All string settings start empty rather than null; the server defaults to production
 			// until SetServer is called.
 			this.m_server = CServer.ProductionServer;
