@@ -25,13 +25,10 @@ namespace AlneVel
             // Log folder is the application path, a backslash, the LogPath setting and a trailing
             // backslash.
             LogService.LogFileSavePath = WpfApplicationHelper.ApplicationPath + @"\" + ConfigurationManager.AppSettings[@"LogPath"] + @"\";
-            var state = CheckAdministrator(e.Args.Length > 0 ? e.Args[0] : null);
+            CheckAdministrator(e.Args.Length > 0 ? e.Args[0] : null);
             if (e.Args != null && e.Args.Length > 0)
             {
                 AppData.Callby = e.Args[0];
-            }
-            else
-            {
             }
             base.OnStartup(e);
         }

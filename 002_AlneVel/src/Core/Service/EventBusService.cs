@@ -31,7 +31,7 @@ namespace AlneVel.Core.Service
             }
         }
 
-        public void OnClickMouseInvoke(string eventName, ModelData data)
+        public void Publish(string eventName, ModelData data)
         {
             Action<ModelData> handlers;
             lock (_Handlers)

@@ -192,19 +192,19 @@ namespace AlneVel.Core.Service
 
 
 
-                EventBusService.Instance.OnClickMouseInvoke(EventDefine.install_process_start, modelData);
+                EventBusService.Instance.Publish(EventDefine.install_process_start, modelData);
 
 
                 //    解压缩源文件
                 modelData.PercentPre += percent_Start;
                 modelData.Percent += percent_Start;
-                EventBusService.Instance.OnClickMouseInvoke(EventDefine.install_process_doing, modelData);
+                EventBusService.Instance.Publish(EventDefine.install_process_doing, modelData);
                 // Everything copied below is read from SourceBasePath, so this must finish first.
                 ZipHelper.UnZip(InstallPathEntityItem.SourceBaseFile, InstallPathEntityItem.SourceBasePath, true, "gb2312");
 
                 modelData.PercentPre += percent_unZip;
                 modelData.Percent += percent_unZip;
-                EventBusService.Instance.OnClickMouseInvoke(EventDefine.install_process_doing, modelData);
+                EventBusService.Instance.Publish(EventDefine.install_process_doing, modelData);
 
 
                 //读取 SourceBasePath 各个目录所以的文件
@@ -226,8 +226,6 @@ namespace AlneVel.Core.Service
                
                 // copy 所有文件到指定目录,分段执行
                 int fileCountTotal = fl_Application.Count + fl_Addin.Count + fl_NwPlugin.Count + fl_VSTO.Count;
-
-                int progressSingle_ = fileCountTotal == 0 ? 0 : percent_CopyFile  / fileCountTotal;
 
                 string targetPath_Application_TornetixMaster = InstallPathEntityItem.TargetPath_Application_TornetixMaster;
                 string targetPath_Addin_Revit = InstallPathEntityItem.TargetPath_ProgramData_Addins_Revit;
@@ -254,13 +252,13 @@ namespace AlneVel.Core.Service
                 FileAccessHelper.DeleteFile(InstallPathEntityItem.SourceBaseFile);
                 modelData.PercentPre += percent_unZip_end;
                 modelData.Percent += percent_unZip_end;
-                EventBusService.Instance.OnClickMouseInvoke(EventDefine.install_process_doing, modelData);
+                EventBusService.Instance.Publish(EventDefine.install_process_doing, modelData);
 
                 // The unpacked folder is removed only after all four lists were copied out of it.
                 FileAccessHelper.DeleteDirectory(InstallPathEntityItem.SourceBasePath);
                 modelData.PercentPre += percent_unZip_end_delete;
                 modelData.Percent += percent_unZip_end_delete;
-                EventBusService.Instance.OnClickMouseInvoke(EventDefine.install_process_doing, modelData);
+                EventBusService.Instance.Publish(EventDefine.install_process_doing, modelData);
 
 
                 //创建注册文件 
@@ -287,7 +285,7 @@ namespace AlneVel.Core.Service
 
                 modelData.PercentPre += percent_RegeditListItem;
                 modelData.Percent += percent_RegeditListItem;
-                EventBusService.Instance.OnClickMouseInvoke(EventDefine.install_process_doing, modelData);
+                EventBusService.Instance.Publish(EventDefine.install_process_doing, modelData);
 
                 //创建启动图标
                 WshHelper.CleanLnk();
@@ -295,7 +293,7 @@ namespace AlneVel.Core.Service
 
                 modelData.PercentPre += percent_CreateLnk;
                 modelData.Percent += percent_CreateLnk;
-                EventBusService.Instance.OnClickMouseInvoke(EventDefine.install_process_doing, modelData);
+                EventBusService.Instance.Publish(EventDefine.install_process_doing, modelData);
 
                 //创建安装文件列表文件
                 string fileListJson = JsonHelper.Serialize(installfileListEntity);
@@ -304,17 +302,17 @@ namespace AlneVel.Core.Service
                 FileAccessHelper.WriteTxtFile(fileListJson, InstallPathEntityItem.TargetPath_Application_TornetixMaster_InstallFileList);
                 modelData.PercentPre += percent_CreateFileList;
                 modelData.Percent += percent_CreateFileList;
-                EventBusService.Instance.OnClickMouseInvoke(EventDefine.install_process_doing, modelData);
+                EventBusService.Instance.Publish(EventDefine.install_process_doing, modelData);
 
 
-                EventBusService.Instance.OnClickMouseInvoke(EventDefine.install_process_done, modelData);//执行成功，发出通知
+                EventBusService.Instance.Publish(EventDefine.install_process_done, modelData);//执行成功，发出通知
             }
             catch (Exception err)
             {
                 // Only the stack trace is logged. Steps already done, such as copied files or
                 // registry entries, stay in place.
                 AlneVel.Core.Log.LogService.Log(err.StackTrace);
-                EventBusService.Instance.OnClickMouseInvoke(EventDefine.install_process_fail, modelData);//执行失败，发出通知
+                EventBusService.Instance.Publish(EventDefine.install_process_fail, modelData);//执行失败，发出通知
             }
             return result;
         }
@@ -351,8 +349,8 @@ namespace AlneVel.Core.Service
                     installfileListEntity.AppendFileList(new FileInfo(targetFile));
 
                     modelData.FileCountCopySuccess++;
-                    modelData.Percent = modelData.PercentPre + (modelData.FileCountTotal == 0 ? 0 : modelData.FileCountCopySuccess * percentCopy / modelData.FileCountTotal); ;
-                    EventBusService.Instance.OnClickMouseInvoke(EventDefine.install_process_doing, modelData);
+                    modelData.Percent = modelData.PercentPre + (modelData.FileCountTotal == 0 ? 0 : modelData.FileCountCopySuccess * percentCopy / modelData.FileCountTotal);
+                    EventBusService.Instance.Publish(EventDefine.install_process_doing, modelData);
                 }
 
             }
@@ -383,7 +381,7 @@ namespace AlneVel.Core.Service
                 {
 
                     modelData.Percent = 100; //**进度通知 
-                    EventBusService.Instance.OnClickMouseInvoke(EventDefine.uninstall_process_done, modelData);
+                    EventBusService.Instance.Publish(EventDefine.uninstall_process_done, modelData);
 
                     return result;
                 }
@@ -424,7 +422,7 @@ namespace AlneVel.Core.Service
 
                 modelData.Percent = 0; //**进度通知 
                 modelData.FileCountTotal = fileCount;
-                EventBusService.Instance.OnClickMouseInvoke(EventDefine.uninstall_process_start, modelData);
+                EventBusService.Instance.Publish(EventDefine.uninstall_process_start, modelData);
 
                 if (fileCount > 0)
                 {
@@ -433,7 +431,7 @@ namespace AlneVel.Core.Service
                     {
                         FileAccessHelper.DeleteFile(fileUrl);
                         modelData.Percent += progressSingle;
-                        EventBusService.Instance.OnClickMouseInvoke(EventDefine.uninstall_process_doing, modelData);
+                        EventBusService.Instance.Publish(EventDefine.uninstall_process_doing, modelData);
                     }
                 }
 
@@ -444,17 +442,17 @@ namespace AlneVel.Core.Service
                 RegistryKeyUtil.CleanInstallRetistInfo(installfileListEntity);
 
                 modelData.Percent += percent_deletefile;
-                EventBusService.Instance.OnClickMouseInvoke(EventDefine.uninstall_process_doing, modelData);
+                EventBusService.Instance.Publish(EventDefine.uninstall_process_doing, modelData);
 
 
                 //删除图标
                 WshHelper.CleanLnk();
                 modelData.Percent += percent_removepath;
-                EventBusService.Instance.OnClickMouseInvoke(EventDefine.uninstall_process_doing, modelData);
+                EventBusService.Instance.Publish(EventDefine.uninstall_process_doing, modelData);
 
 
 
-                EventBusService.Instance.OnClickMouseInvoke(EventDefine.uninstall_process_done, modelData);
+                EventBusService.Instance.Publish(EventDefine.uninstall_process_done, modelData);
 
 
 
@@ -462,7 +460,7 @@ namespace AlneVel.Core.Service
             catch (Exception err)
             {
                 AlneVel.Core.Log.LogService.Log(err.StackTrace);
-                EventBusService.Instance.OnClickMouseInvoke(EventDefine.uninstall_process_fail, modelData);
+                EventBusService.Instance.Publish(EventDefine.uninstall_process_fail, modelData);
             }
 
             return result;
