@@ -1,5 +1,4 @@
 using System.Diagnostics;
-using System.IO;
 
 namespace Obmevan.ForgeEngine.Common.Utils
 {
@@ -14,7 +13,6 @@ namespace Obmevan.ForgeEngine.Common.Utils
             if (process == null) return null;
 
             var startInfo = process.StartInfo;
-            var fileName = Path.GetFileName(startInfo.FileName);
 
             //重定向标准输出
             if (startInfo.RedirectStandardOutput)
