@@ -13,20 +13,17 @@ internal partial class Module1
 
 	internal static unsafe PointAttribute* FirstAttribute(AttributeList* self)
 	{
-		PointAttribute* num = *GetAttributeSlot((AttributeListBase*) self);
-		return num;
+		return *GetAttributeSlot((AttributeListBase*) self);
 	}
 
 	internal static unsafe PointAttribute* FirstAttributeValue(AttributeList* self)
 	{
-		PointAttribute* num = ForwardAttribute(FirstAttributeRef(self));
-		return num;
+		return ForwardAttribute(FirstAttributeRef(self));
 	}
 
 	internal static unsafe PointAttribute* FirstAttributeRef(AttributeList* self)
 	{
-		PointAttribute* num = FirstAttribute(self);
-		return num;
+		return FirstAttribute(self);
 	}
 
 	/// <summary>
@@ -58,14 +55,12 @@ internal partial class Module1
 
 	internal static unsafe DataBuffer* FirstBuffer(FixedRecord8A* self)
 	{
-		DataBuffer* num = *GetBufferSlot((nz*) self);
-		return num;
+		return *GetBufferSlot((nz*) self);
 	}
 
 	internal static unsafe AttributeTransformData* FirstTransformData(nf* self)
 	{
-		AttributeTransformData* num = *GetTransformSlot((nw*) self);
-		return num;
+		return *GetTransformSlot((nw*) self);
 	}
 
 	internal static unsafe void ReleaseFirstTransformData(nf* self)
@@ -86,16 +81,14 @@ internal partial class Module1
 
 	internal static unsafe sbyte* GetBufferStart(FixedRecord24C* self)
 	{
-		sbyte* num = blr(*GetCharBufferSlot((oc*) self));
-		return num;
+		return blr(*GetCharBufferSlot((oc*) self));
 	}
 
 	internal static unsafe ulong GetBufferSize(FixedRecord24C* self)
 	{
 		// Char items are one byte each, so the pointer difference is the size in bytes with no
 		// division.
-		ulong num = (ulong) (*(long*) cqj((oc*) self) - *(long*) GetCharBufferSlot((oc*) self));
-		return num;
+		return (ulong) (*(long*) cqj((oc*) self) - *(long*) GetCharBufferSlot((oc*) self));
 	}
 
 	internal static unsafe void ClearBuffer(FixedRecord24C* self)
@@ -108,28 +101,24 @@ internal partial class Module1
 	{
 		// Compares the raw 32-bit values as unsigned, so a value with the top bit set ranks above
 		// every smaller positive index.
-		bool flag = (uint) (*(int*) self) >= (uint) (*(int*) val);
-		return flag;
+		return (uint) (*(int*) self) >= (uint) (*(int*) val);
 	}
 
 	internal static unsafe uint GetIndexValue(IndexReader* self)
 	{
-		uint num = (uint) (*(int*) self);
-		return num;
+		return (uint) (*(int*) self);
 	}
 
 	internal static unsafe IndexValue* AssignUint(IndexValue* self, uint* val)
 	{
 		*(int*) self = *(int*) val;
-		IndexValue* num = self;
-		return num;
+		return self;
 	}
 
 	internal static unsafe IndexValue* AssignIndex(IndexValue* self, IndexValue* i)
 	{
 		*(int*) self = *(int*) i;
-		IndexValue* num = self;
-		return num;
+		return self;
 	}
 
 	/// <summary>
@@ -158,66 +147,56 @@ internal partial class Module1
 
 	internal static unsafe PointAttribute* ForwardAttribute(PointAttribute* _Val)
 	{
-		PointAttribute* num = cwx(_Val);
-		return num;
+		return cwx(_Val);
 	}
 
 	internal static unsafe Mesh* ForwardMesh(Mesh* _Val)
 	{
-		Mesh* num = cwy(_Val);
-		return num;
+		return cwy(_Val);
 	}
 
 	internal static unsafe Mesh** GetMeshSlot(no* self)
 	{
-		Mesh** num = AsMeshSlot((oe*) self);
-		return num;
+		return AsMeshSlot((oe*) self);
 	}
 
 	internal static unsafe np* GetMeshIterator(no* self)
 	{
-		np* num = AsMeshIterator((oe*) self);
-		return num;
+		return AsMeshIterator((oe*) self);
 	}
 
 	internal static unsafe Element* ElementAt(FixedRecord24K* self, ulong _Pos)
 	{
 		// Elements are 12 bytes each, so position 3 lies 36 bytes past the first element; the
 		// position is not checked against the count.
-		Element* num = (Element*) (*(long*) GetElementFirstSlot((ElementVectorBase*) self) + (long) (_Pos * 12UL));
-		return num;
+		return (Element*) (*(long*) GetElementFirstSlot((ElementVectorBase*) self) + (long) (_Pos * 12UL));
 	}
 
 	internal static unsafe ulong GetElementCount(FixedRecord24K* self)
 	{
 		// Element count is the byte distance between the two end pointers divided by the 12-byte
 		// element size, e.g. 120 bytes gives 10 elements.
-		ulong num = (ulong) ((*(long*) cqy((ElementVectorBase*) self) - *(long*) GetElementSlot((ElementVectorBase*) self)) / 12L);
-		return num;
+		return (ulong) ((*(long*) cqy((ElementVectorBase*) self) - *(long*) GetElementSlot((ElementVectorBase*) self)) / 12L);
 	}
 
 	internal static unsafe Mesh.AttributeData** GetAttributeDataSlot(ns* self)
 	{
-		Mesh.AttributeData** num = (Mesh.AttributeData**) GetAttributeDataIterator(self);
-		return num;
+		return (Mesh.AttributeData**) GetAttributeDataIterator(self);
 	}
 
 	internal static unsafe nt* GetAttributeDataIterator(ns* self)
 	{
-		nt* num = AsAttributeDataRef((oj*) self);
-		return num;
+		return AsAttributeDataRef((oj*) self);
 	}
 
 	internal static unsafe PointAttribute** GetAttributeSlot(AttributeListBase* self)
 	{
-		PointAttribute** num = AsAttributeSlot((AttributeSlotBase*) self);
-		return num;
+		return AsAttributeSlot((AttributeSlotBase*) self);
 	}
 
 	internal static unsafe AttributeListIterator* GetAttributeIterator(AttributeListBase* self)
 	{
-		AttributeListIterator* num = AsAttributeIterator((AttributeSlotBase*) self);
-		return num;
+		return AsAttributeIterator((AttributeSlotBase*) self);
 	}
 
 	/// <summary>
@@ -228,8 +207,7 @@ internal partial class Module1
 	{
 		PointAttribute* num = FirstAttribute(self);
 		*(long*) GetAttributeRawSlot((AttributeListBase*) self) = 0L;
-		PointAttribute* num2 = num;
-		return num2;
+		return num;
 	}
 
 	internal static unsafe void DeleteAttribute(AttributeListIterator* self, PointAttribute* _Ptr)
@@ -248,20 +226,17 @@ internal partial class Module1
 
 	internal static unsafe AttributeTransformData** GetTransformSlot(nw* self)
 	{
-		AttributeTransformData** num = AsTransformSlot((ol*) self);
-		return num;
+		return AsTransformSlot((ol*) self);
 	}
 
 	internal static unsafe nx* GetTransformIterator(nw* self)
 	{
-		nx* num = AsTransformIterator((ol*) self);
-		return num;
+		return AsTransformIterator((ol*) self);
 	}
 
 	internal static unsafe DataBuffer** GetBufferSlot(nz* self)
 	{
-		DataBuffer** num = AsBufferSlot((oo*) self);
-		return num;
+		return AsBufferSlot((oo*) self);
 	}
 
 	internal static unsafe void DeleteTransformData(nx* self, AttributeTransformData* _Ptr)
@@ -280,14 +255,12 @@ internal partial class Module1
 
 	internal static unsafe ob* GetEncoderSlot(oa* self)
 	{
-		ob* num = AsEncoderIterator((op*) self);
-		return num;
+		return AsEncoderIterator((op*) self);
 	}
 
 	internal static unsafe EncoderBuffer.BitEncoder* GetBitEncoder(FixedRecord8B* self)
 	{
-		EncoderBuffer.BitEncoder* num = *GetBitEncoderSlot((oa*) self);
-		return num;
+		return *GetBitEncoderSlot((oa*) self);
 	}
 
 	/// <summary>
@@ -301,14 +274,12 @@ internal partial class Module1
 
 	internal static unsafe sbyte** GetCharBufferSlot(oc* self)
 	{
-		sbyte** num = (sbyte**) GetCharBufferEnd(self);
-		return num;
+		return (sbyte**) GetCharBufferEnd(self);
 	}
 
 	internal static unsafe od* GetCharBufferIterator(oc* self)
 	{
-		od* num = AsCharIterator((oq*) self);
-		return num;
+		return AsCharIterator((oq*) self);
 	}
 
 	/// <summary>
@@ -343,8 +314,7 @@ internal partial class Module1
 			// bytes.
 			delete(self, 112UL);
 		}
-		void* num = self;
-		return num;
+		return self;
 	}
 
 	internal static unsafe void* DestroyTransformData(AttributeTransformData* self, uint flags)
@@ -355,8 +325,7 @@ internal partial class Module1
 			// AttributeTransformData blocks are 48 bytes; the size here must match the allocation.
 			delete(self, 48UL);
 		}
-		void* num = self;
-		return num;
+		return self;
 	}
 
 	internal static unsafe void ClearVectorWrapper(nd* self)
@@ -366,14 +335,12 @@ internal partial class Module1
 
 	internal static unsafe Mesh** AsMeshSlot(oe* self)
 	{
-		Mesh** num = (Mesh**) self;
-		return num;
+		return (Mesh**) self;
 	}
 
 	internal static unsafe np* AsMeshIterator(oe* self)
 	{
-		np* num = (np*) self;
-		return num;
+		return (np*) self;
 	}
 
 	internal static unsafe void ClearTreeRoot(TreeBase* self)
@@ -383,20 +350,17 @@ internal partial class Module1
 
 	internal static unsafe Element** GetElementSlot(ElementVectorBase* self)
 	{
-		Element** num = (Element**) GetElementProxy(self);
-		return num;
+		return (Element**) GetElementProxy(self);
 	}
 
 	internal static unsafe Element** GetElementFirstSlot(ElementVectorBase* self)
 	{
-		Element** num = (Element**) GetElementProxyRef(self);
-		return num;
+		return (Element**) GetElementProxyRef(self);
 	}
 
 	internal static unsafe ElementAllocator* GetElementAllocator(ElementVectorBase* self)
 	{
-		ElementAllocator* num = AsElementAllocator((ElementAllocatorBase*) self);
-		return num;
+		return AsElementAllocator((ElementAllocatorBase*) self);
 	}
 
 	/// <summary>
@@ -441,8 +405,7 @@ internal partial class Module1
 	{
 		// True only for a pointer inside the live range, from the first element up to but not
 		// including the end; a pointer equal to the end counts as outside.
-		bool flag = ((ulong) _Ptr < (ulong) cxa((Element*) *(long*) cqy((ElementVectorBase*) self)) && (ulong) cxa((Element*) *(long*) GetElementSlot((ElementVectorBase*) self)) <= (ulong) _Ptr);
-		return flag;
+		return ((ulong) _Ptr < (ulong) cxa((Element*) *(long*) cqy((ElementVectorBase*) self)) && (ulong) cxa((Element*) *(long*) GetElementSlot((ElementVectorBase*) self)) <= (ulong) _Ptr);
 	}
 
 	/// <summary>
@@ -460,44 +423,37 @@ internal partial class Module1
 
 	internal static unsafe nt* AsAttributeDataRef(oj* self)
 	{
-		nt* num = (nt*) self;
-		return num;
+		return (nt*) self;
 	}
 
 	internal static unsafe PointAttribute** AsAttributeSlot(AttributeSlotBase* self)
 	{
-		PointAttribute** num = (PointAttribute**) self;
-		return num;
+		return (PointAttribute**) self;
 	}
 
 	internal static unsafe AttributeListIterator* AsAttributeIterator(AttributeSlotBase* self)
 	{
-		AttributeListIterator* num = (AttributeListIterator*) self;
-		return num;
+		return (AttributeListIterator*) self;
 	}
 
 	internal static unsafe PointAttribute** GetAttributeRawSlot(AttributeListBase* self)
 	{
-		PointAttribute** num = AsAttributeSlotRef((AttributeSlotBase*) self);
-		return num;
+		return AsAttributeSlotRef((AttributeSlotBase*) self);
 	}
 
 	internal static unsafe AttributeTransformData** AsTransformSlot(ol* self)
 	{
-		AttributeTransformData** num = (AttributeTransformData**) self;
-		return num;
+		return (AttributeTransformData**) self;
 	}
 
 	internal static unsafe nx* AsTransformIterator(ol* self)
 	{
-		nx* num = (nx*) self;
-		return num;
+		return (nx*) self;
 	}
 
 	internal static unsafe mp** GetPointSlot(om* self)
 	{
-		mp** num = (mp**) GetPointProxy(self);
-		return num;
+		return (mp**) GetPointProxy(self);
 	}
 
 	internal static unsafe void DestroyPointContainer(om* self)
@@ -536,8 +492,7 @@ internal partial class Module1
 
 	internal static unsafe DataBuffer** AsBufferSlot(oo* self)
 	{
-		DataBuffer** num = (DataBuffer**) self;
-		return num;
+		return (DataBuffer**) self;
 	}
 
 	internal static unsafe void ReleaseFirstBuffer(FixedRecord8A* self)
@@ -550,38 +505,32 @@ internal partial class Module1
 
 	internal static unsafe ob* AsEncoderIterator(op* self)
 	{
-		ob* num = (ob*) self;
-		return num;
+		return (ob*) self;
 	}
 
 	internal static unsafe EncoderBuffer.BitEncoder** GetBitEncoderSlot(oa* self)
 	{
-		EncoderBuffer.BitEncoder** num = AsBitEncoderSlot((op*) self);
-		return num;
+		return AsBitEncoderSlot((op*) self);
 	}
 
 	internal static unsafe od* AsCharIterator(oq* self)
 	{
-		od* num = (od*) self;
-		return num;
+		return (od*) self;
 	}
 
 	internal static unsafe sbyte** GetCharBufferBegin(oc* self)
 	{
-		sbyte** num = (sbyte**) GetCharBufferIterator(self);
-		return num;
+		return (sbyte**) GetCharBufferIterator(self);
 	}
 
 	internal static unsafe od* GetCharBufferEnd(oc* self)
 	{
-		od* num = AsCharNode((oq*) self);
-		return num;
+		return AsCharNode((oq*) self);
 	}
 
 	internal static unsafe dr* GetCharBufferIndex(oc* self)
 	{
-		dr* num = AsCharIndex((oq*) self);
-		return num;
+		return AsCharIndex((oq*) self);
 	}
 
 	internal static unsafe void DestroyCharBuffer(oc* self)
@@ -601,8 +550,7 @@ internal partial class Module1
 
 	internal static unsafe TreeNode** GetTreeRootSlot(TreeBase* self)
 	{
-		TreeNode** num = (TreeNode**) GetTreeListHead(self);
-		return num;
+		return (TreeNode**) GetTreeListHead(self);
 	}
 
 	/// <summary>
@@ -620,21 +568,18 @@ internal partial class Module1
 	internal static unsafe ou* InitTreeIterator(nq* self, ou* iterator)
 	{
 		InitTreeListIterator(iterator, *GetTreeRootSlot((TreeBase*) self), GetTreeListHead((TreeBase*) self));
-		ou* num = iterator;
-		return num;
+		return iterator;
 	}
 
 	internal static unsafe ou* InitTreeIteratorFromPointer(nq* self, ou* iterator)
 	{
 		InitTreeListIterator(iterator, *GetTreeHeadSlotOfNode(self), GetTreeListHead((TreeBase*) self));
-		ou* num = iterator;
-		return num;
+		return iterator;
 	}
 
 	internal static unsafe ElementAllocator* AsElementAllocator(ElementAllocatorBase* self)
 	{
-		ElementAllocator* num = (ElementAllocator*) self;
-		return num;
+		return (ElementAllocator*) self;
 	}
 
 	internal static unsafe void DeallocateElements(ElementAllocator* self, Element* _Ptr, ulong _Count)
@@ -644,14 +589,12 @@ internal partial class Module1
 
 	internal static unsafe ElementProxy* GetElementProxy(ElementVectorBase* self)
 	{
-		ElementProxy* num = AsElementProxy((ElementAllocatorBase*) self);
-		return num;
+		return AsElementProxy((ElementAllocatorBase*) self);
 	}
 
 	internal static unsafe ElementProxy* GetElementProxyRef(ElementVectorBase* self)
 	{
-		ElementProxy* num = AsElementProxyRef((ElementAllocatorBase*) self);
-		return num;
+		return AsElementProxyRef((ElementAllocatorBase*) self);
 	}
 
 	internal static unsafe void DestroyElementProxy(ElementVectorBase* self)
@@ -684,8 +627,7 @@ internal partial class Module1
 		{
 			num = _Count;
 		}
-		ulong result = num;
-		return result;
+		return num;
 	}
 
 	internal static unsafe void DestroyElementRange(FixedRecord24K* self, Element* _First, Element* _Last)
@@ -696,22 +638,19 @@ internal partial class Module1
 	internal static unsafe ulong GetElementCapacity(FixedRecord24K* self)
 	{
 		_Nil nil = default(_Nil);
-		ulong result = GetAllocatorMax(GetElementAllocatorRef((ElementVectorBase*) self), nil);
-		return result;
+		return GetAllocatorMax(GetElementAllocatorRef((ElementVectorBase*) self), nil);
 	}
 
 	internal static unsafe ulong GetElementSize(FixedRecord24K* self)
 	{
 		// This is the room left between the end of live elements and the end of capacity, in
 		// 12-byte units.
-		ulong num = (ulong) ((*(long*) duc((ElementVectorBase*) self) - *(long*) cqy((ElementVectorBase*) self)) / 12L);
-		return num;
+		return (ulong) ((*(long*) duc((ElementVectorBase*) self) - *(long*) cqy((ElementVectorBase*) self)) / 12L);
 	}
 
 	internal static unsafe PointAttribute** AsAttributeSlotRef(AttributeSlotBase* self)
 	{
-		PointAttribute** num = (PointAttribute**) self;
-		return num;
+		return (PointAttribute**) self;
 	}
 
 	internal static unsafe void DeallocatePoints(ox* self, mp* _Ptr, ulong _Count)
@@ -721,20 +660,17 @@ internal partial class Module1
 
 	internal static unsafe oz* GetPointProxy(om* self)
 	{
-		oz* num = AsPointProxy((pg*) self);
-		return num;
+		return AsPointProxy((pg*) self);
 	}
 
 	internal static unsafe ox* GetPointAllocator(om* self)
 	{
-		ox* num = AsPointAllocatorRef((pg*) self);
-		return num;
+		return AsPointAllocatorRef((pg*) self);
 	}
 
 	internal static unsafe pa* GetBufferProxy(nz* self)
 	{
-		pa* num = AsBufferProxy((oo*) self);
-		return num;
+		return AsBufferProxy((oo*) self);
 	}
 
 	internal static unsafe void DeleteBufferProxy(pa* self, DataBuffer* _Ptr)
@@ -753,26 +689,22 @@ internal partial class Module1
 
 	internal static unsafe EncoderBuffer.BitEncoder** AsBitEncoderSlot(op* self)
 	{
-		EncoderBuffer.BitEncoder** num = (EncoderBuffer.BitEncoder**) self;
-		return num;
+		return (EncoderBuffer.BitEncoder**) self;
 	}
 
 	internal static unsafe od* AsCharNode(oq* self)
 	{
-		od* num = (od*) self;
-		return num;
+		return (od*) self;
 	}
 
 	internal static unsafe dr* AsCharIndex(oq* self)
 	{
-		dr* num = (dr*) self;
-		return num;
+		return (dr*) self;
 	}
 
 	internal static unsafe NodeRecord** GetNodeRootSlot(NodeTreeBase* self)
 	{
-		NodeRecord** num = (NodeRecord**) GetNodeAllocator(self);
-		return num;
+		return (NodeRecord**) GetNodeAllocator(self);
 	}
 
 	/// <summary>
@@ -790,15 +722,13 @@ internal partial class Module1
 	internal static unsafe pc* CopyNodeTree(NodeTree* self, pc* iterator)
 	{
 		InitNodeIterator(iterator, *GetNodeRootSlot((NodeTreeBase*) self), GetNodeAllocator((NodeTreeBase*) self));
-		pc* num = iterator;
-		return num;
+		return iterator;
 	}
 
 	internal static unsafe pc* CopyNodeTreeFromRoot(NodeTree* self, pc* iterator)
 	{
 		InitNodeIterator(iterator, *GetRootSlotOfNodes(self), GetNodeAllocator((NodeTreeBase*) self));
-		pc* num = iterator;
-		return num;
+		return iterator;
 	}
 
 	internal static unsafe void* DestroyDataBuffer(DataBuffer* self, uint flags)
@@ -809,8 +739,7 @@ internal partial class Module1
 			// DataBuffer blocks are 40 bytes; the size here must match the allocation.
 			delete(self, 40UL);
 		}
-		void* num = self;
-		return num;
+		return self;
 	}
 
 	internal static unsafe ou* InitTreeListIterator(ou* self, TreeNode* _Pnode, pd* _Plist)
@@ -822,8 +751,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IsNotEqualIterator(TreeIteratorValue* self, TreeIteratorValue* _Right)
 	{
-		bool flag = !IsEqualIterator(self, _Right);
-		return flag;
+		return !IsEqualIterator(self, _Right);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -831,8 +759,7 @@ internal partial class Module1
 	{
 		// Iterators compare equal when they hold the same node pointer; the container link is not
 		// compared.
-		bool flag = *(long*) self == *(long*) _Right;
-		return flag;
+		return *(long*) self == *(long*) _Right;
 	}
 
 	internal static unsafe void DeallocateTreeNode(pe* self, TreeNode* _Ptr, ulong _Count)
@@ -842,38 +769,32 @@ internal partial class Module1
 
 	internal static unsafe pd* GetTreeListHead(TreeBase* self)
 	{
-		pd* num = AsTreeListHead(AsTreeProxy((pm*) self));
-		return num;
+		return AsTreeListHead(AsTreeProxy((pm*) self));
 	}
 
 	internal static unsafe pe* GetTreeAllocator(TreeBase* self)
 	{
-		pe* num = AsTreeAllocator(AsTreeProxy((pm*) self));
-		return num;
+		return AsTreeAllocator(AsTreeProxy((pm*) self));
 	}
 
 	internal static unsafe TreeNode** GetLeftSlot(TreeNode* _Pnode)
 	{
-		TreeNode** result = cus(_Pnode);
-		return result;
+		return cus(_Pnode);
 	}
 
 	internal static unsafe TreeNode** GetRightSlot(TreeNode* _Pnode)
 	{
-		TreeNode** result = cut(_Pnode);
-		return result;
+		return cut(_Pnode);
 	}
 
 	internal static unsafe TreeNode** GetHeadSlot(TreeNode* _Pnode)
 	{
-		TreeNode** result = AsNodeSlot(_Pnode);
-		return result;
+		return AsNodeSlot(_Pnode);
 	}
 
 	internal static unsafe TreeNode** GetTreeHeadSlotOfNode(nq* self)
 	{
-		TreeNode** num = GetHeadSlot(*GetTreeHeadSlot((TreeBase*) self));
-		return num;
+		return GetHeadSlot(*GetTreeHeadSlot((TreeBase*) self));
 	}
 
 	/// <summary>
@@ -891,39 +812,33 @@ internal partial class Module1
 
 	internal static unsafe ElementProxy* AsElementProxy(ElementAllocatorBase* self)
 	{
-		ElementProxy* num = (ElementProxy*) self;
-		return num;
+		return (ElementProxy*) self;
 	}
 
 	internal static unsafe ElementProxy* AsElementProxyRef(ElementAllocatorBase* self)
 	{
-		ElementProxy* num = (ElementProxy*) self;
-		return num;
+		return (ElementProxy*) self;
 	}
 
 	internal static unsafe ulong GetAllocatorMax(ElementAllocator* self, _Nil nil)
 	{
-		ulong num = GetBlockMax((pf*) self);
-		return num;
+		return GetBlockMax((pf*) self);
 	}
 
 	internal static unsafe Element* AllocateElements(ElementAllocator* self, ulong _Count)
 	{
-		Element* num = AllocateElementBlock((pf*) self, _Count);
-		return num;
+		return AllocateElementBlock((pf*) self, _Count);
 	}
 
 	internal static unsafe ElementAllocator* GetElementAllocatorRef(ElementVectorBase* self)
 	{
-		ElementAllocator* num = AsElementAllocatorRef((ElementAllocatorBase*) self);
-		return num;
+		return AsElementAllocatorRef((ElementAllocatorBase*) self);
 	}
 
 	internal static unsafe ulong GetElementCapacityCount(FixedRecord24K* self)
 	{
 		// Capacity is measured from the first element to the capacity end, in 12-byte units.
-		ulong num = (ulong) ((*(long*) duc((ElementVectorBase*) self) - *(long*) GetElementSlot((ElementVectorBase*) self)) / 12L);
-		return num;
+		return (ulong) ((*(long*) duc((ElementVectorBase*) self) - *(long*) GetElementSlot((ElementVectorBase*) self)) / 12L);
 	}
 
 	internal static unsafe void DeallocateElementBlock(pf* self, Element* _Ptr, ulong _Count)
@@ -934,14 +849,12 @@ internal partial class Module1
 
 	internal static unsafe oz* AsPointProxy(pg* self)
 	{
-		oz* num = (oz*) self;
-		return num;
+		return (oz*) self;
 	}
 
 	internal static unsafe ox* AsPointAllocatorRef(pg* self)
 	{
-		ox* num = (ox*) self;
-		return num;
+		return (ox*) self;
 	}
 
 	internal static unsafe void DeallocatePointBlock(ph* self, mp* _Ptr, ulong _Count)
@@ -952,8 +865,7 @@ internal partial class Module1
 
 	internal static unsafe pa* AsBufferProxy(oo* self)
 	{
-		pa* num = (pa*) self;
-		return num;
+		return (pa*) self;
 	}
 
 	internal static unsafe pc* InitNodeIterator(pc* self, NodeRecord* _Pnode, pi* _Plist)
@@ -965,16 +877,14 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IsNotEqualNode(NodeIterator* self, NodeIterator* _Right)
 	{
-		bool flag = !IsEqualNode(self, _Right);
-		return flag;
+		return !IsEqualNode(self, _Right);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IsEqualNode(NodeIterator* self, NodeIterator* _Right)
 	{
 		// Equality here also compares only the node pointer.
-		bool flag = *(long*) self == *(long*) _Right;
-		return flag;
+		return *(long*) self == *(long*) _Right;
 	}
 
 	internal static unsafe void DeallocateNodeBlock(pj* self, NodeRecord* _Ptr, ulong _Count)
@@ -984,38 +894,32 @@ internal partial class Module1
 
 	internal static unsafe pi* GetNodeAllocator(NodeTreeBase* self)
 	{
-		pi* num = AsNodeListHead(AsNodeProxy((pq*) self));
-		return num;
+		return AsNodeListHead(AsNodeProxy((pq*) self));
 	}
 
 	internal static unsafe pj* GetNodeAllocatorRef(NodeTreeBase* self)
 	{
-		pj* num = AsNodeAllocator(AsNodeProxy((pq*) self));
-		return num;
+		return AsNodeAllocator(AsNodeProxy((pq*) self));
 	}
 
 	internal static unsafe NodeRecord** GetNodeRightSlot(NodeRecord* _Pnode)
 	{
-		NodeRecord** result = cvn(_Pnode);
-		return result;
+		return cvn(_Pnode);
 	}
 
 	internal static unsafe NodeRecord** GetNodeLeftSlot(NodeRecord* _Pnode)
 	{
-		NodeRecord** result = cvo(_Pnode);
-		return result;
+		return cvo(_Pnode);
 	}
 
 	internal static unsafe NodeRecord** GetNodeParentSlot(NodeRecord* _Pnode)
 	{
-		NodeRecord** result = AsNodeSlotRef(_Pnode);
-		return result;
+		return AsNodeSlotRef(_Pnode);
 	}
 
 	internal static unsafe NodeRecord** GetRootSlotOfNodes(NodeTree* self)
 	{
-		NodeRecord** num = GetNodeParentSlot(*GetNodeHeadSlot((NodeTreeBase*) self));
-		return num;
+		return GetNodeParentSlot(*GetNodeHeadSlot((NodeTreeBase*) self));
 	}
 
 	/// <summary>
@@ -1033,39 +937,33 @@ internal partial class Module1
 
 	internal static unsafe TreeNode* GetTreeRoot(TreeIterator* self)
 	{
-		TreeNode* num = *(TreeNode**) self;
-		return num;
+		return *(TreeNode**) self;
 	}
 
 	internal static unsafe NodeRecord* GetNodeRoot(pl* self)
 	{
-		NodeRecord* num = *(NodeRecord**) self;
-		return num;
+		return *(NodeRecord**) self;
 	}
 
 	internal static unsafe pn* AsTreeProxy(pm* self)
 	{
-		pn* num = (pn*) self;
-		return num;
+		return (pn*) self;
 	}
 
 	internal static unsafe pd* AsTreeListHead(pn* self)
 	{
-		pd* num = (pd*) self;
-		return num;
+		return (pd*) self;
 	}
 
 	internal static unsafe pe* AsTreeAllocator(pn* self)
 	{
-		pe* num = (pe*) self;
-		return num;
+		return (pe*) self;
 	}
 
 	internal static unsafe TreeIteratorValue* NormalizeIterator(TreeIteratorValue* self)
 	{
 		NormalizeTreeIterator((TreeIterator*) self);
-		TreeIteratorValue* num = self;
-		return num;
+		return self;
 	}
 
 	internal static unsafe TreeIteratorValue* SetIteratorNode(TreeIteratorValue* self, TreeNode* _Pnode, pd* _Plist)
@@ -1076,8 +974,7 @@ internal partial class Module1
 
 	internal static unsafe TreeNode** AsNodeSlot(TreeNode* _Pnode)
 	{
-		TreeNode** num = (TreeNode**) _Pnode;
-		return num;
+		return (TreeNode**) _Pnode;
 	}
 
 	internal static unsafe void DeallocateNodeArray(po* self, TreeNode* _Ptr, ulong _Count)
@@ -1088,50 +985,42 @@ internal partial class Module1
 
 	internal static unsafe TreeNode** GetTreeHeadSlot(TreeBase* self)
 	{
-		TreeNode** num = (TreeNode**) dum(self);
-		return num;
+		return (TreeNode**) dum(self);
 	}
 
 	internal static unsafe TreeNode* GetNodeLeft(TreeNode* _Pnode)
 	{
-		TreeNode* result = cwg(_Pnode);
-		return result;
+		return cwg(_Pnode);
 	}
 
 	internal static unsafe TreeNode* GetNodeRight(TreeNode* _Pnode)
 	{
-		TreeNode* result = cwh(_Pnode);
-		return result;
+		return cwh(_Pnode);
 	}
 
 	internal static unsafe pp* GetNodeValue(TreeNode* _Pnode)
 	{
-		pp* result = cwi(_Pnode);
-		return result;
+		return cwi(_Pnode);
 	}
 
 	internal static unsafe sbyte* GetNodeColorPointer(TreeNode* _Pnode)
 	{
-		sbyte* result = cwj(_Pnode);
-		return result;
+		return cwj(_Pnode);
 	}
 
 	internal static unsafe sbyte* GetNodeParentPointer(TreeNode* _Pnode)
 	{
-		sbyte* result = cwk(_Pnode);
-		return result;
+		return cwk(_Pnode);
 	}
 
 	internal static unsafe TreeNode** GetTreeLeftSlot(nq* self)
 	{
-		TreeNode** num = GetRightSlot(*GetTreeHeadSlot((TreeBase*) self));
-		return num;
+		return GetRightSlot(*GetTreeHeadSlot((TreeBase*) self));
 	}
 
 	internal static unsafe TreeNode** GetTreeRightSlot(nq* self)
 	{
-		TreeNode** num = GetLeftSlot(*GetTreeHeadSlot((TreeBase*) self));
-		return num;
+		return GetLeftSlot(*GetTreeHeadSlot((TreeBase*) self));
 	}
 
 	/// <summary>
@@ -1162,47 +1051,40 @@ internal partial class Module1
 
 	internal static unsafe ElementAllocator* AsElementAllocatorRef(ElementAllocatorBase* self)
 	{
-		ElementAllocator* num = (ElementAllocator*) self;
-		return num;
+		return (ElementAllocator*) self;
 	}
 
 	internal static unsafe ulong GetBlockMax(pf* _Al)
 	{
-		ulong num = cwl(_Al);
-		return num;
+		return cwl(_Al);
 	}
 
 	internal static unsafe Element* AllocateElementBlock(pf* self, ulong _Count)
 	{
 		// Allocates _Count elements of 12 bytes each; the size helper is relied on to check the
 		// product against overflow.
-		Element* result = (Element*) bhq(_Count, 12UL, true);
-		return result;
+		return (Element*) bhq(_Count, 12UL, true);
 	}
 
 	internal static unsafe pr* AsNodeProxy(pq* self)
 	{
-		pr* result = (pr*) self;
-		return result;
+		return (pr*) self;
 	}
 
 	internal static unsafe pi* AsNodeListHead(pr* self)
 	{
-		pi* result = (pi*) self;
-		return result;
+		return (pi*) self;
 	}
 
 	internal static unsafe pj* AsNodeAllocator(pr* self)
 	{
-		pj* result = (pj*) self;
-		return result;
+		return (pj*) self;
 	}
 
 	internal static unsafe NodeIterator* NormalizeNodeIterator(NodeIterator* self)
 	{
 		cwe((pl*) self);
-		NodeIterator* num = self;
-		return num;
+		return self;
 	}
 
 	internal static unsafe NodeIterator* SetNodeIterator(NodeIterator* self, NodeRecord* _Pnode, pi* _Plist)
@@ -1213,8 +1095,7 @@ internal partial class Module1
 
 	internal static unsafe NodeRecord** AsNodeSlotRef(NodeRecord* _Pnode)
 	{
-		NodeRecord** num = (NodeRecord**) _Pnode;
-		return num;
+		return (NodeRecord**) _Pnode;
 	}
 
 	internal static unsafe void DeallocateNodeTree(ps* self, NodeRecord* _Ptr, ulong _Count)
@@ -1225,50 +1106,42 @@ internal partial class Module1
 
 	internal static unsafe NodeRecord** GetNodeHeadSlot(NodeTreeBase* self)
 	{
-		NodeRecord** num = (NodeRecord**) duo(self);
-		return num;
+		return (NodeRecord**) duo(self);
 	}
 
 	internal static unsafe NodeRecord* GetNodeLeftValue(NodeRecord* _Pnode)
 	{
-		NodeRecord* result = cwm(_Pnode);
-		return result;
+		return cwm(_Pnode);
 	}
 
 	internal static unsafe NodeRecord* GetNodeRightValue(NodeRecord* _Pnode)
 	{
-		NodeRecord* result = cwn(_Pnode);
-		return result;
+		return cwn(_Pnode);
 	}
 
 	internal static unsafe pt* GetNodeInfo(NodeRecord* _Pnode)
 	{
-		pt* result = cwo(_Pnode);
-		return result;
+		return cwo(_Pnode);
 	}
 
 	internal static unsafe sbyte* GetNodeColor(NodeRecord* _Pnode)
 	{
-		sbyte* result = cwp(_Pnode);
-		return result;
+		return cwp(_Pnode);
 	}
 
 	internal static unsafe sbyte* GetNodeParent(NodeRecord* _Pnode)
 	{
-		sbyte* result = cwq(_Pnode);
-		return result;
+		return cwq(_Pnode);
 	}
 
 	internal static unsafe NodeRecord** GetNodeRightSlotOfTree(NodeTree* self)
 	{
-		NodeRecord** num = GetNodeLeftSlot(*GetNodeHeadSlot((NodeTreeBase*) self));
-		return num;
+		return GetNodeLeftSlot(*GetNodeHeadSlot((NodeTreeBase*) self));
 	}
 
 	internal static unsafe NodeRecord** GetNodeLeftSlotOfTree(NodeTree* self)
 	{
-		NodeRecord** num = GetNodeRightSlot(*GetNodeHeadSlot((NodeTreeBase*) self));
-		return num;
+		return GetNodeRightSlot(*GetNodeHeadSlot((NodeTreeBase*) self));
 	}
 
 	/// <summary>
@@ -1322,8 +1195,7 @@ internal partial class Module1
 				*node = ptr;
 			}
 		}
-		TreeIterator* result = self;
-		return result;
+		return self;
 	}
 
 	internal static unsafe TreeIterator* SetTreeIterator(TreeIterator* self, TreeNode* _Pnode, pd* _Plist)

@@ -4,8 +4,7 @@ internal partial class Module1
 {
 	internal static unsafe argparser.option* CopyOptionRange2(argparser.option* _First, argparser.option* _Last, argparser.option* _Dest, NativeInterop.OptionAllocator* allocator, NativeInterop._Really_trivial_ptr_iterator_tag iteratorTag, NativeInterop.AllocTag allocTag)
 	{
-		var copied = CopyOptionRange(_First, _Last, _Dest);
-		return copied;
+		return CopyOptionRange(_First, _Last, _Dest);
 	}
 
 	internal static unsafe void SwapOptions(argparser.option* _Left, argparser.option* _Right)
@@ -15,8 +14,7 @@ internal partial class Module1
 
 	internal static unsafe argparser.option* ForwardOption(argparser.option* _Arg)
 	{
-		var temp = _Arg;
-		return temp;
+		return _Arg;
 	}
 
 	internal static float EncodeSrgb(float intensity, float unused)
@@ -24,30 +22,26 @@ internal partial class Module1
 		// Standard sRGB encoding: linear segment below 0.0031308, power 1/2.4 above it. For
 		// example, 0.5 gives about 0.735. The result is not clamped, and the second parameter is
 		// ignored.
-		var bright = intensity < 0.0031308f ? 12.92f * intensity : 1.055f * Pow(intensity, 0.41666666f) - 0.055f;
-		return bright;
+		return intensity < 0.0031308f ? 12.92f * intensity : 1.055f * Pow(intensity, 0.41666666f) - 0.055f;
 	}
 
 	internal static float DecodeSrgb(float brightness, float unused)
 	{
 		// Inverse sRGB: linear below 0.04045, power 2.4 above, with the result clamped to [0,1].
 		// For example, 0.5 gives about 0.214. The second parameter is ignored.
-		var intensity = brightness < 0.04045f ? Clamp01(brightness * (float)(1.0 / 12.92)) : Clamp01((float)Math.Pow((brightness + 0.055f) * (float)(1.0 / (1.0 + 0.055)), 2.4f));
-		return intensity;
+		return brightness < 0.04045f ? Clamp01(brightness * (float)(1.0 / 12.92)) : Clamp01((float)Math.Pow((brightness + 0.055f) * (float)(1.0 / (1.0 + 0.055)), 2.4f));
 	}
 
 	internal static float EncodeGamma(float brightness, float gamma)
 	{
 		// Plain power curve with the result clamped to [0,1]; for example, 0.5 with gamma 2.2
 		// gives about 0.218.
-		var intensity = Clamp01((float)Math.Pow(brightness, gamma));
-		return intensity;
+		return Clamp01((float)Math.Pow(brightness, gamma));
 	}
 
 	internal static float PassThroughFloat(float intensity, float unused)
 	{
-		var brightness = intensity;
-		return brightness;
+		return intensity;
 	}
 
 	internal static unsafe void ThrowDifferentFormat(Image.different_format* self)
@@ -97,14 +91,12 @@ internal partial class Module1
 
 	internal static unsafe byte* GetBeginPointer(NativeInterop.FixedRecord24N* self)
 	{
-		var result = ToBytePointer(*(byte**)GetBytePointers((NativeInterop.ByteVectorBase*)self));
-		return result;
+		return ToBytePointer(*(byte**)GetBytePointers((NativeInterop.ByteVectorBase*)self));
 	}
 
 	internal static unsafe ulong GetUsedSize(NativeInterop.FixedRecord24N* self)
 	{
-		var result = (ulong)(*(byte**)GetByteLastSlot((NativeInterop.ByteVectorBase*)self) - *(byte**)GetContainerPointers((NativeInterop.ByteVectorBase*)self));
-		return result;
+		return (ulong)(*(byte**)GetByteLastSlot((NativeInterop.ByteVectorBase*)self) - *(byte**)GetContainerPointers((NativeInterop.ByteVectorBase*)self));
 	}
 
 	internal static unsafe NativeInterop.FixedRecord24N* ResetBuffer(NativeInterop.FixedRecord24N* self)
@@ -115,14 +107,12 @@ internal partial class Module1
 
 	internal static unsafe byte* GetIteratorPointer(NativeInterop.ByteIterator* self)
 	{
-		var result = ReadPointer((NativeInterop.ByteConstIterator*)self);
-		return result;
+		return ReadPointer((NativeInterop.ByteConstIterator*)self);
 	}
 
 	internal static unsafe byte** GetContainerPointers(NativeInterop.ByteVectorBase* self)
 	{
-		var temp = (byte**)GetInnerBase(self);
-		return temp;
+		return (byte**)GetInnerBase(self);
 	}
 
 	internal static unsafe void ReserveCapacity(NativeInterop.FixedRecord24N* self, ulong _Count)
@@ -154,15 +144,13 @@ internal partial class Module1
 
 	internal static unsafe byte* ReadPointer(NativeInterop.ByteConstIterator* self)
 	{
-		var result = *(byte**)self;
-		return result;
+		return *(byte**)self;
 	}
 
 	internal static unsafe NativeInterop.ByteIterator* OffsetIterator(NativeInterop.ByteIterator* self, long _Off)
 	{
 		// The offset is negated, so this moves the iterator backwards.
-		var temp = AdvanceIterator(self, -_Off);
-		return temp;
+		return AdvanceIterator(self, -_Off);
 	}
 
 	internal static unsafe NativeInterop.ByteIterator* SetIteratorParts(NativeInterop.ByteIterator* self, byte* _Parg, NativeInterop._Container_base0* _Pvector)
@@ -173,8 +161,7 @@ internal partial class Module1
 
 	internal static unsafe NativeInterop.ByteBaseAlloc* GetInnerBase(NativeInterop.ByteVectorBase* self)
 	{
-		var result = CastToBase((NativeInterop.ByteVectorProxy*)self);
-		return result;
+		return CastToBase((NativeInterop.ByteVectorProxy*)self);
 	}
 
 	internal static unsafe ulong CalculateGrowth(NativeInterop.FixedRecord24N* self, ulong _Count)
@@ -192,20 +179,17 @@ internal partial class Module1
 
 	internal static unsafe ulong GetLength(NativeInterop.FixedRecord24N* self)
 	{
-		var result = (ulong)(*(byte**)GetByteEndSlot((NativeInterop.ByteVectorBase*)self) - *(byte**)GetByteLastSlot((NativeInterop.ByteVectorBase*)self));
-		return result;
+		return (ulong)(*(byte**)GetByteEndSlot((NativeInterop.ByteVectorBase*)self) - *(byte**)GetByteLastSlot((NativeInterop.ByteVectorBase*)self));
 	}
 
 	internal static unsafe NativeInterop.NarrowString* AssignFromCString(NativeInterop.NarrowString* self, sbyte* _Ptr)
 	{
-		var result = AppendCString(self, _Ptr);
-		return result;
+		return AppendCString(self, _Ptr);
 	}
 
 	internal static unsafe NativeInterop.ByteBaseAlloc* CastToBase(NativeInterop.ByteVectorProxy* self)
 	{
-		var temp = (NativeInterop.ByteBaseAlloc*)self;
-		return temp;
+		return (NativeInterop.ByteBaseAlloc*)self;
 	}
 
 	internal static unsafe NativeInterop.ByteConstIterator* InitIterator(NativeInterop.ByteConstIterator* self, byte* _Parg, NativeInterop._Container_base0* _Pvector)
@@ -218,77 +202,65 @@ internal partial class Module1
 	internal static unsafe NativeInterop.ByteIterator* AdvanceIterator(NativeInterop.ByteIterator* self, long _Off)
 	{
 		AdvancePointer((NativeInterop.ByteConstIterator*)self, _Off);
-		var temp = self;
-		return temp;
+		return self;
 	}
 
 	internal static unsafe ulong GetAllocatedSize(NativeInterop.FixedRecord24N* self)
 	{
-		var result = (ulong)(*(byte**)GetByteEndSlot((NativeInterop.ByteVectorBase*)self) - *(byte**)GetContainerPointers((NativeInterop.ByteVectorBase*)self));
-		return result;
+		return (ulong)(*(byte**)GetByteEndSlot((NativeInterop.ByteVectorBase*)self) - *(byte**)GetContainerPointers((NativeInterop.ByteVectorBase*)self));
 	}
 
 	internal static unsafe NativeInterop.ByteConstIterator* AdvancePointer(NativeInterop.ByteConstIterator* self, long _Off)
 	{
 		*(byte**)self += _Off;
-		var temp = self;
-		return temp;
+		return self;
 	}
 
 	internal static float Clamp01(float value)
 	{
-		var result = Clamp(value, 0f, 1f);
-		return result;
+		return Clamp(value, 0f, 1f);
 	}
 
 	internal static unsafe byte* ToBytePointer(byte* _Ptr)
 	{
-		var temp = _Ptr;
-		return temp;
+		return _Ptr;
 	}
 
 	internal static float Clamp(float value, float low, float high)
 	{
 		// The comparisons are made in double. A NaN fails both tests and is returned unchanged.
-		var result = (double)value < (double)low ? low : (double)value > (double)high ? high : value;
-		return result;
+		return (double)value < (double)low ? low : (double)value > (double)high ? high : value;
 	}
 
 	internal static unsafe byte* FindInRange(NativeInterop.FixedRecord24N* self, byte* _First, byte* _Last, byte* _Ptr)
 	{
-		var result = MoveBytesUninitialized(_First, _Last, _Ptr, GetByteAllocator((NativeInterop.ByteVectorBase*)self));
-		return result;
+		return MoveBytesUninitialized(_First, _Last, _Ptr, GetByteAllocator((NativeInterop.ByteVectorBase*)self));
 	}
 
 	internal static unsafe byte* ToSourcePointer(byte* _Src)
 	{
-		var temp = _Src;
-		return temp;
+		return _Src;
 	}
 
 	internal static unsafe byte** AssignPointer(byte** _Dest, byte* _Src)
 	{
 		*_Dest = _Src;
-		var temp = _Dest;
-		return temp;
+		return _Dest;
 	}
 
 	internal static unsafe NativeInterop._Really_trivial_ptr_iterator_tag* ReturnTagPointer(NativeInterop._Really_trivial_ptr_iterator_tag* self, byte** first, byte** last)
 	{
-		var temp = self;
-		return temp;
+		return self;
 	}
 
 	internal static unsafe byte* CopyBytes(byte* _First, byte* _Last, byte* _Dest, NativeInterop.ByteAllocator* allocator, NativeInterop._Really_trivial_ptr_iterator_tag iteratorTag, NativeInterop.AllocTag allocTag)
 	{
-		var result = CopyByteRange(_First, _Last, _Dest);
-		return result;
+		return CopyByteRange(_First, _Last, _Dest);
 	}
 
 	internal static float Pow(float _Xx, float _Yx)
 	{
-		var result = (float)Math.Pow(_Xx, _Yx);
-		return result;
+		return (float)Math.Pow(_Xx, _Yx);
 	}
 
 	internal static float DecodeRec709(float brightness, float unused)
@@ -298,26 +270,22 @@ internal partial class Module1
 		var alpha = (float)((1.0989999771118164 * Pow(0.018f, 0.45454544f) - 0.0989999994635582) / 0.017999999225139618);
 		// Below the knee the linear segment is inverted; above it the Rec.709 power curve is
 		// inverted using exponent 2.2. Nothing here is clamped.
-		var intensity = brightness < 0.017999999225139618 * alpha ? (float)((double)brightness / alpha) : Pow((float)((brightness + 0.0989999994635582) / 1.0989999771118164), 2.2f);
-		return intensity;
+		return brightness < 0.017999999225139618 * alpha ? (float)((double)brightness / alpha) : Pow((float)((brightness + 0.0989999994635582) / 1.0989999771118164), 2.2f);
 	}
 
 	internal static float EncodeSrgbCurve(float intensity, float unused)
 	{
-		var brightness = intensity < 0.0031308f ? 12.92f * intensity : 1.055f * Pow(intensity, 0.41666666f) - 0.055f;
-		return brightness;
+		return intensity < 0.0031308f ? 12.92f * intensity : 1.055f * Pow(intensity, 0.41666666f) - 0.055f;
 	}
 
 	internal static float DecodeSrgbCurve(float brightness, float unused)
 	{
-		var intensity = brightness < 0.04045f ? Clamp01(brightness * (float)(1.0 / 12.92)) : Clamp01((float)Math.Pow((brightness + 0.055f) * (float)(1.0 / (1.0 + 0.055)), 2.4f));
-		return intensity;
+		return brightness < 0.04045f ? Clamp01(brightness * (float)(1.0 / 12.92)) : Clamp01((float)Math.Pow((brightness + 0.055f) * (float)(1.0 / (1.0 + 0.055)), 2.4f));
 	}
 
 	internal static float PassThroughFloatAlt(float intensity, float unused)
 	{
-		var brightness = intensity;
-		return brightness;
+		return intensity;
 	}
 
 	internal static unsafe void ThrowInvalidFile(Image.invalid_file* self)
@@ -357,14 +325,12 @@ internal partial class Module1
 
 	internal static float EncodeSrgbValue(float intensity, float unused)
 	{
-		var bright = intensity < 0.0031308f ? 12.92f * intensity : 1.055f * Pow(intensity, 0.41666666f) - 0.055f;
-		return bright;
+		return intensity < 0.0031308f ? 12.92f * intensity : 1.055f * Pow(intensity, 0.41666666f) - 0.055f;
 	}
 
 	internal static float DecodeSrgbValue(float brightness, float unused)
 	{
-		var intensity = brightness < 0.04045f ? Clamp01(brightness * (float)(1.0 / 12.92)) : Clamp01((float)Math.Pow((brightness + 0.055f) * (float)(1.0 / (1.0 + 0.055)), 2.4f));
-		return intensity;
+		return brightness < 0.04045f ? Clamp01(brightness * (float)(1.0 / 12.92)) : Clamp01((float)Math.Pow((brightness + 0.055f) * (float)(1.0 / (1.0 + 0.055)), 2.4f));
 	}
 
 	internal static unsafe void DestroyJpegStream(myjpgdstream* self)
@@ -417,14 +383,12 @@ internal partial class Module1
 	internal static unsafe NativeInterop.PointerIterator* IncrementPointer(NativeInterop.PointerIterator* self)
 	{
 		*(byte**)self += 8;
-		var temp = self;
-		return temp;
+		return self;
 	}
 
 	internal static unsafe NativeInterop.PointerVectorVal* GetAllocatorBase(NativeInterop.PointerVectorPair* self)
 	{
-		var result = CastToNodeBase((NativeInterop.PointerPairBase*)self);
-		return result;
+		return CastToNodeBase((NativeInterop.PointerPairBase*)self);
 	}
 
 	internal static unsafe void ReleaseStorage(NativeInterop.FixedRecord24A* self)
@@ -445,14 +409,12 @@ internal partial class Module1
 
 	internal static unsafe NativeInterop.PointerVectorVal* CastToNodeBase(NativeInterop.PointerPairBase* self)
 	{
-		var temp = (NativeInterop.PointerVectorVal*)self;
-		return temp;
+		return (NativeInterop.PointerVectorVal*)self;
 	}
 
 	internal static unsafe NativeInterop.PointerAllocatorBase* GetPairBase(NativeInterop.PointerVectorPair* self)
 	{
-		var result = CastToPairNode((NativeInterop.PointerPairBase*)self);
-		return result;
+		return CastToPairNode((NativeInterop.PointerPairBase*)self);
 	}
 
 	internal static unsafe void DeallocateHead(NativeInterop.PointerVectorPair* self)
@@ -462,20 +424,17 @@ internal partial class Module1
 
 	internal static unsafe NativeInterop.PointerAllocatorBase* CastToPairNode(NativeInterop.PointerPairBase* self)
 	{
-		var result = (NativeInterop.PointerAllocatorBase*)self;
-		return result;
+		return (NativeInterop.PointerAllocatorBase*)self;
 	}
 
 	internal static unsafe NativeInterop.PointerVectorVal* GetHeadNode(NativeInterop.PointerVectorPair* self)
 	{
-		var result = CastToHeadNode((NativeInterop.PointerPairBase*)self);
-		return result;
+		return CastToHeadNode((NativeInterop.PointerPairBase*)self);
 	}
 
 	internal static unsafe NativeInterop.PointerVectorVal* CastToHeadNode(NativeInterop.PointerPairBase* self)
 	{
-		var temp = (NativeInterop.PointerVectorVal*)self;
-		return temp;
+		return (NativeInterop.PointerVectorVal*)self;
 	}
 
 	internal static unsafe NativeInterop.PointerVectorPair* ConstructInPlace(NativeInterop.PointerVectorPair* self, NativeInterop.PointerAllocator* _Al)
@@ -486,8 +445,7 @@ internal partial class Module1
 
 	internal static unsafe NativeInterop.PointerAllocator* ForwardAllocator(NativeInterop.PointerAllocator* _Arg)
 	{
-		var temp = _Arg;
-		return temp;
+		return _Arg;
 	}
 
 	internal static unsafe NativeInterop.PointerPairBase* ConstructHead(NativeInterop.PointerPairBase* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.PointerAllocator* _Val1)
@@ -525,39 +483,33 @@ internal partial class Module1
 	internal static unsafe ulong GetMaxSize(NativeInterop.FixedRecord24A* self)
 	{
 		var tempUnnamed = new NativeInterop._Nil();
-		var result = GetMaxSizeFromAllocator(GetProxyBase((NativeInterop.PointerVectorPair*)self), tempUnnamed);
-		return result;
+		return GetMaxSizeFromAllocator(GetProxyBase((NativeInterop.PointerVectorPair*)self), tempUnnamed);
 	}
 
 	internal static unsafe ulong GetMaxSizeFromAllocator(NativeInterop.PointerAllocatorBase* self, NativeInterop._Nil nil)
 	{
-		var result = GetMaxAllocationSize((NativeInterop.PointerAllocator*)self);
-		return result;
+		return GetMaxAllocationSize((NativeInterop.PointerAllocator*)self);
 	}
 
 	internal static unsafe NativeInterop.PointerAllocatorBase* GetProxyBase(NativeInterop.PointerVectorPair* self)
 	{
-		var result = CastToProxyBase((NativeInterop.PointerPairBase*)self);
-		return result;
+		return CastToProxyBase((NativeInterop.PointerPairBase*)self);
 	}
 
 	internal static unsafe NativeInterop.PointerAllocatorBase* CastToProxyBase(NativeInterop.PointerPairBase* self)
 	{
-		var result = (NativeInterop.PointerAllocatorBase*)self;
-		return result;
+		return (NativeInterop.PointerAllocatorBase*)self;
 	}
 
 	internal static unsafe ulong GetMaxAllocationSize(NativeInterop.PointerAllocator* _Al)
 	{
-		var result = GetMaxElementCount(_Al);
-		return result;
+		return GetMaxElementCount(_Al);
 	}
 
 	internal static unsafe ulong GetMaxElementCount(NativeInterop.PointerAllocator* self)
 	{
 		// 2^61-1, the largest count of 8-byte elements that still fits in a 64-bit byte size.
-		var result = 2305843009213693951ul;
-		return result;
+		return 2305843009213693951ul;
 	}
 
 	internal static unsafe NativeInterop.PointerAllocatorBase* AssignAllocator(NativeInterop.PointerAllocatorBase* self, NativeInterop.PointerAllocator* _Right)
@@ -586,31 +538,27 @@ internal partial class Module1
 		if (value > 128 && pw2 * 3 / 4 > value)
 			pw2 >>= 1;
 
-		var bucket_count = pw2;
-		return bucket_count;
+		return pw2;
 	}
 
 	internal static int GetPaddedSize(int value, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool pow2)
 	{
 		// Zero maps to 4. Otherwise the value is either rounded to a power of two or rounded up to
 		// a multiple of 4, e.g. 5 becomes 8 and 9 becomes 12.
-		var bucket_count = value == 0 ? 4 : pow2 && value > 4 ? NextPowerOfTwo(value) : value + 3 & -4;
-		return bucket_count;
+		return value == 0 ? 4 : pow2 && value > 4 ? NextPowerOfTwo(value) : value + 3 & -4;
 	}
 
 	internal static unsafe int ReadUInt16BigEndian(NativeInterop.NarrowString* data, ulong offset)
 	{
 		// Bytes are cast to byte before the arithmetic so that chars above 127 do not sign-extend
 		// into negative values.
-		var temp = (byte)(*GetCharAt(data, offset)) * 256 + (byte)(*GetCharAt(data, offset + 1));
-		return temp;
+		return (byte)(*GetCharAt(data, offset)) * 256 + (byte)(*GetCharAt(data, offset + 1));
 	}
 
 	internal static unsafe int ReadUInt32BigEndian(NativeInterop.NarrowString* data, ulong offset)
 	{
 		// A leading byte of 128 or more sets the top bit, so the int result is negative.
-		var temp = (byte)(*GetCharAt(data, offset)) << 24 | (byte)(*GetCharAt(data, offset + 1)) << 16 | (byte)(*GetCharAt(data, offset + 2)) << 8 | (byte)(*GetCharAt(data, offset + 3));
-		return temp;
+		return (byte)(*GetCharAt(data, offset)) << 24 | (byte)(*GetCharAt(data, offset + 1)) << 16 | (byte)(*GetCharAt(data, offset + 2)) << 8 | (byte)(*GetCharAt(data, offset + 3));
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -665,8 +613,7 @@ internal partial class Module1
 		AppendCString2(mime_type, GuessMimeType(NarrowDataPointer(image_file_path)));
 		// The MIME type comes from the path alone and is set even when reading the file fails; the
 		// return value reports only the read.
-		var temp = ReadFileBytes(NarrowDataPointer(image_file_path), data);
-		return temp;
+		return ReadFileBytes(NarrowDataPointer(image_file_path), data);
 	}
 
 	internal static unsafe ulong FindCStringAt(NativeInterop.NarrowString* self, sbyte* _Ptr, ulong _Off)
@@ -676,14 +623,12 @@ internal partial class Module1
 
 	internal static unsafe ulong GetStringLength2(NativeInterop.NarrowString* self)
 	{
-		var result = (ulong)(*(ulong*)GetNarrowLengthSlot((NativeInterop.NarrowStringBase*)self));
-		return result;
+		return (ulong)(*(ulong*)GetNarrowLengthSlot((NativeInterop.NarrowStringBase*)self));
 	}
 
 	internal static unsafe NativeInterop.NarrowString* AppendCString2(NativeInterop.NarrowString* self, sbyte* _Ptr)
 	{
-		var result = AssignCString(self, _Ptr);
-		return result;
+		return AssignCString(self, _Ptr);
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -695,15 +640,13 @@ internal partial class Module1
 
 	internal static unsafe int CompareCString(NativeInterop.NarrowString* self, sbyte* _Ptr)
 	{
-		var result = CompareBytes(GetNarrowData((NativeInterop.NarrowStringBase*)self), (ulong)(*(ulong*)GetNarrowLengthSlot((NativeInterop.NarrowStringBase*)self)), _Ptr, GetCStringLength(_Ptr));
-		return result;
+		return CompareBytes(GetNarrowData((NativeInterop.NarrowStringBase*)self), (ulong)(*(ulong*)GetNarrowLengthSlot((NativeInterop.NarrowStringBase*)self)), _Ptr, GetCStringLength(_Ptr));
 	}
 
 	internal static unsafe int CompareMemory(sbyte* _First1, sbyte* _First2, ulong _Count)
 	{
 		// memcmp is skipped for zero counts, so null pointers with zero length compare equal.
-		var result = _Count == 0 ? 0 : memcmp(_First1, _First2, _Count);
-		return result;
+		return _Count == 0 ? 0 : memcmp(_First1, _First2, _Count);
 	}
 
 	internal static unsafe int CompareBytes(sbyte* _Left, ulong _Left_size, sbyte* _Right, ulong _Right_size)
@@ -716,39 +659,33 @@ internal partial class Module1
 
 	internal static unsafe int CompareWideMemory(char* _First1, char* _First2, ulong _Count)
 	{
-		var result = _Count == 0 ? 0 : wmemcmp(_First1, _First2, _Count);
-		return result;
+		return _Count == 0 ? 0 : wmemcmp(_First1, _First2, _Count);
 	}
 
 	internal static unsafe NativeInterop.ios_base* ApplyIosFlag(NativeInterop.ios_base* _Iosbase)
 	{
 		SetIosFlag(_Iosbase, 1);
-		var temp = _Iosbase;
-		return temp;
+		return _Iosbase;
 	}
 
 	internal static unsafe ulong FindSequence(NativeInterop.WideString* self, NativeInterop.WideString* _Right, ulong _Off)
 	{
-		var result = FindSequence(self, GetBufferDataPtr((NativeInterop.WideStringBase*)_Right), _Off, GetNodeSize(_Right));
-		return result;
+		return FindSequence(self, GetBufferDataPtr((NativeInterop.WideStringBase*)_Right), _Off, GetNodeSize(_Right));
 	}
 
 	internal static unsafe ulong FindSequenceReverse(NativeInterop.WideString* self, NativeInterop.WideString* _Right, ulong _Off)
 	{
-		var result = FindSequenceReverse(self, GetBufferDataPtr((NativeInterop.WideStringBase*)_Right), _Off, GetNodeSize(_Right));
-		return result;
+		return FindSequenceReverse(self, GetBufferDataPtr((NativeInterop.WideStringBase*)_Right), _Off, GetNodeSize(_Right));
 	}
 
 	internal static unsafe ulong FindSequenceLast(NativeInterop.WideString* self, NativeInterop.WideString* _Right, ulong _Off)
 	{
-		var result = FindSequenceLast(self, GetBufferDataPtr((NativeInterop.WideStringBase*)_Right), _Off, GetNodeSize(_Right));
-		return result;
+		return FindSequenceLast(self, GetBufferDataPtr((NativeInterop.WideStringBase*)_Right), _Off, GetNodeSize(_Right));
 	}
 
 	internal static unsafe ulong GetElementCount(NativeInterop.WideString* self)
 	{
-		var result = (ulong)(*(ulong*)GetWideSizeSlot((NativeInterop.WideStringBase*)self));
-		return result;
+		return (ulong)(*(ulong*)GetWideSizeSlot((NativeInterop.WideStringBase*)self));
 	}
 
 	internal static unsafe void ClearAll(NativeInterop.WideString* self)
@@ -807,14 +744,12 @@ internal partial class Module1
 
 	internal static unsafe NativeInterop.WideString* AppendChars(NativeInterop.WideString* self, char* _Ptr)
 	{
-		var result = AppendChars(self, _Ptr, GetWideStringLength(_Ptr));
-		return result;
+		return AppendChars(self, _Ptr, GetWideStringLength(_Ptr));
 	}
 
 	internal static unsafe NativeInterop.WideString* AppendString(NativeInterop.WideString* self, NativeInterop.WideString* _Right)
 	{
-		var result = AppendString(self, _Right, 0, Npos);
-		return result;
+		return AppendString(self, _Right, 0, Npos);
 	}
 
 	internal static unsafe ulong CalculateElementGrowth(NativeInterop.FixedRecord24L* self, ulong _Count)
@@ -831,8 +766,7 @@ internal partial class Module1
 	internal static unsafe ulong GetElementLength(NativeInterop.FixedRecord24L* self)
 	{
 		// Element counts divide byte spans by 32, the size of one string element.
-		var result = (ulong)(*(long*)GetNodeEnd((NativeInterop.WideStringVectorPair*)self) - *(long*)GetNodeLast((NativeInterop.WideStringVectorPair*)self) >> 5);
-		return result;
+		return (ulong)(*(long*)GetNodeEnd((NativeInterop.WideStringVectorPair*)self) - *(long*)GetNodeLast((NativeInterop.WideStringVectorPair*)self) >> 5);
 	}
 
 	internal static unsafe void MoveAssign(NativeInterop.WideString* self, NativeInterop.WideString* _Right)
@@ -858,20 +792,17 @@ internal partial class Module1
 
 	internal static unsafe ulong GetElementCapacity(NativeInterop.FixedRecord24L* self)
 	{
-		var result = (ulong)(*(long*)GetNodeEnd((NativeInterop.WideStringVectorPair*)self) - *(long*)GetNodeBuffer((NativeInterop.WideStringVectorPair*)self) >> 5);
-		return result;
+		return (ulong)(*(long*)GetNodeEnd((NativeInterop.WideStringVectorPair*)self) - *(long*)GetNodeBuffer((NativeInterop.WideStringVectorPair*)self) >> 5);
 	}
 
 	internal static unsafe NativeInterop.WideString* ForwardValue(NativeInterop.WideString* _Val)
 	{
-		var temp = _Val;
-		return temp;
+		return _Val;
 	}
 
 	internal static unsafe NativeInterop.WideString* ForwardArg(NativeInterop.WideString* _Arg)
 	{
-		var temp = _Arg;
-		return temp;
+		return _Arg;
 	}
 
 	internal static unsafe void InsertAt(NativeInterop.WideStringAllocator* self, NativeInterop.WideString* _Ptr, NativeInterop.WideString* value)
@@ -900,8 +831,7 @@ internal partial class Module1
 
 	internal static unsafe NativeInterop.WideString* InsertRange(NativeInterop.FixedRecord24L* self, NativeInterop.WideString* _First, NativeInterop.WideString* _Last, NativeInterop.WideString* _Ptr)
 	{
-		var result = MoveStringsUninitialized(_First, _Last, _Ptr, GetNodeAllocatorRef((NativeInterop.WideStringVectorPair*)self));
-		return result;
+		return MoveStringsUninitialized(_First, _Last, _Ptr, GetNodeAllocatorRef((NativeInterop.WideStringVectorPair*)self));
 	}
 
 	internal static unsafe void InsertPointer(NativeInterop.WideStringAllocatorBase* _Al, NativeInterop.WideString* _Ptr, NativeInterop.WideString* value)
@@ -912,8 +842,7 @@ internal partial class Module1
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal static unsafe bool IsNotEqualPairs(NativeInterop.WideAllocator* _Left, NativeInterop.WideAllocator* _Right)
 	{
-		var result = AlwaysTrue((NativeInterop.WideAllocatorBase*)_Left, (NativeInterop.WideAllocatorBase*)_Right);
-		return result;
+		return AlwaysTrue((NativeInterop.WideAllocatorBase*)_Left, (NativeInterop.WideAllocatorBase*)_Right);
 	}
 
 	internal static unsafe void SwapContents(NativeInterop.WideAllocator* left, NativeInterop.WideAllocator* right, NativeInterop.SwapTag tag)
@@ -922,8 +851,7 @@ internal partial class Module1
 
 	internal static unsafe NativeInterop.WideAllocatorBase* ForwardAllocatorRef(NativeInterop.WideAllocatorBase* _Arg)
 	{
-		var temp = _Arg;
-		return temp;
+		return _Arg;
 	}
 
 	internal static unsafe NativeInterop.WideStringPair* ConstructDirect(NativeInterop.WideStringPair* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.WideAllocatorBase* _Val1)
@@ -936,8 +864,7 @@ internal partial class Module1
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal static unsafe bool AlwaysTrue(NativeInterop.WideAllocatorBase* left, NativeInterop.WideAllocatorBase* right)
 	{
-		var result = true;
-		return result;
+		return true;
 	}
 
 	internal static unsafe void AllocateAndInsert(NativeInterop.WideStringAllocatorBase* self, NativeInterop.WideString* _Ptr, NativeInterop.WideString* value)
@@ -955,8 +882,7 @@ internal partial class Module1
 
 	internal static unsafe NativeInterop.WideString* ForwardIterator(NativeInterop.WideString* _Arg)
 	{
-		var temp = _Arg;
-		return temp;
+		return _Arg;
 	}
 
 	internal static unsafe int CopyMemorySafe(void* _Destination, ulong _DestinationSize, void* _Source, ulong _SourceSize)
@@ -1009,14 +935,12 @@ internal partial class Module1
 
 	internal static unsafe sbyte* GetEncoderData(draco.EncoderBuffer* self)
 	{
-		var result = GetBufferStart((NativeInterop.FixedRecord24C*)self);
-		return result;
+		return GetBufferStart((NativeInterop.FixedRecord24C*)self);
 	}
 
 	internal static unsafe ulong GetEncoderSize(draco.EncoderBuffer* self)
 	{
-		var result = GetBufferSize((NativeInterop.FixedRecord24C*)self);
-		return result;
+		return GetBufferSize((NativeInterop.FixedRecord24C*)self);
 	}
 
 	internal static unsafe void ReleaseDataBuffer(draco.DataBuffer* self)
@@ -1026,20 +950,17 @@ internal partial class Module1
 
 	internal static unsafe draco.Mesh* GetMeshPointer(NativeInterop.FixedRecord8C* self)
 	{
-		var result = *(draco.Mesh**)GetMeshSlot((NativeInterop.MeshPointerPair*)self);
-		return result;
+		return *(draco.Mesh**)GetMeshSlot((NativeInterop.MeshPointerPair*)self);
 	}
 
 	internal static unsafe draco.Mesh* GetMesh(NativeInterop.FixedRecord8C* self)
 	{
-		var result = ForwardMesh(GetMeshInner(self));
-		return result;
+		return ForwardMesh(GetMeshInner(self));
 	}
 
 	internal static unsafe draco.Mesh* GetMeshInner(NativeInterop.FixedRecord8C* self)
 	{
-		var result = GetMeshPointer(self);
-		return result;
+		return GetMeshPointer(self);
 	}
 
 	internal static unsafe void ResetMesh(NativeInterop.FixedRecord8C* self)
@@ -1058,19 +979,16 @@ internal partial class Module1
 	internal static unsafe draco.Mesh.AttributeData* GetAttributeData(NativeInterop.FixedRecord24E* self, ulong _Pos)
 	{
 		// Each attribute data entry is 4 bytes wide.
-		var result = (draco.Mesh.AttributeData*)(*(byte**)GetAttributeDataSlot((NativeInterop.AttributeDataPair*)self) + _Pos * (ulong)4);
-		return result;
+		return (draco.Mesh.AttributeData*)(*(byte**)GetAttributeDataSlot((NativeInterop.AttributeDataPair*)self) + _Pos * (ulong)4);
 	}
 
 	internal static unsafe NativeInterop.Element* GetAttributeByIndex(draco.AttributeCollection* self, draco.IndexReader* index)
 	{
-		var result = ElementAt((NativeInterop.FixedRecord24K*)self, GetIndexValue(index));
-		return result;
+		return ElementAt((NativeInterop.FixedRecord24K*)self, GetIndexValue(index));
 	}
 
 	internal static unsafe ulong GetAttributeCount(draco.AttributeCollection* self)
 	{
-		var result = GetElementCount((NativeInterop.FixedRecord24K*)self);
-		return result;
+		return GetElementCount((NativeInterop.FixedRecord24K*)self);
 	}
 }

@@ -32,8 +32,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe ushort* UShortAt(NativeInterop.FixedRecord24P* self, ulong _Pos)
     {
-        ushort* result = (ushort*)(*(long*)GetUShortPointers((NativeInterop.UShortVectorBase*)self) + (long)(_Pos * 2ul));
-        return result;
+        return (ushort*)(*(long*)GetUShortPointers((NativeInterop.UShortVectorBase*)self) + (long)(_Pos * 2ul));
     }
 
     internal static unsafe void ReleaseUShorts(NativeInterop.FixedRecord24P* self)
@@ -46,8 +45,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe short* ShortAt(NativeInterop.FixedRecord24I* self, ulong _Pos)
     {
-        short* result = (short*)(*(long*)GetShortPointers((NativeInterop.ShortVectorBase*)self) + (long)(_Pos * 2ul));
-        return result;
+        return (short*)(*(long*)GetShortPointers((NativeInterop.ShortVectorBase*)self) + (long)(_Pos * 2ul));
     }
 
     internal static unsafe void ReleaseShorts(NativeInterop.FixedRecord24I* self)
@@ -60,8 +58,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe byte* ByteAt(NativeInterop.FixedRecord24N* self, ulong _Pos)
     {
-        byte* result = (byte*)(*(long*)GetBytePointers((NativeInterop.ByteVectorBase*)self) + (long)_Pos);
-        return result;
+        return (byte*)(*(long*)GetBytePointers((NativeInterop.ByteVectorBase*)self) + (long)_Pos);
     }
 
     internal static unsafe void ReleaseBytes(NativeInterop.FixedRecord24N* self)
@@ -75,8 +72,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe meshopt_Stream* StreamAt(NativeInterop.FixedRecord24H* self, ulong _Pos)
     {
-        meshopt_Stream* result = (meshopt_Stream*)(*(long*)GetStreamPointers((NativeInterop.StreamVectorBase*)self) + (long)(_Pos * 24ul));
-        return result;
+        return (meshopt_Stream*)(*(long*)GetStreamPointers((NativeInterop.StreamVectorBase*)self) + (long)(_Pos * 24ul));
     }
 
     internal static unsafe void ReleaseStreams(NativeInterop.FixedRecord24H* self)
@@ -95,8 +91,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe uint* UIntAt(NativeInterop.FixedRecord24O* self, ulong _Pos)
     {
-        uint* result = (uint*)(*(long*)GetUIntPointers((NativeInterop.UIntVectorBase*)self) + (long)(_Pos * 4ul));
-        return result;
+        return (uint*)(*(long*)GetUIntPointers((NativeInterop.UIntVectorBase*)self) + (long)(_Pos * 4ul));
     }
 
     internal static unsafe void ReleaseUInts(NativeInterop.FixedRecord24O* self)
@@ -106,8 +101,7 @@ internal partial class Module1
 
     internal static unsafe sbyte* NarrowDataPointer(NativeInterop.NarrowString* self)
     {
-        sbyte* result = GetNarrowStringData((NativeInterop.NarrowStringBase*)self);
-        return result;
+        return GetNarrowStringData((NativeInterop.NarrowStringBase*)self);
     }
 
     /// <summary>
@@ -144,14 +138,12 @@ internal partial class Module1
 
     internal static unsafe ushort** GetUShortPointers(NativeInterop.UShortVectorBase* self)
     {
-        ushort** result = (ushort**)GetUShortBaseProxy(self);
-        return result;
+        return (ushort**)GetUShortBaseProxy(self);
     }
 
     internal static unsafe NativeInterop.UShortAllocator* GetUShortAllocator(NativeInterop.UShortVectorBase* self)
     {
-        NativeInterop.UShortAllocator* result = AsUShortAllocator((NativeInterop.UShortVectorProxy*)self);
-        return result;
+        return AsUShortAllocator((NativeInterop.UShortVectorProxy*)self);
     }
 
     internal static unsafe NativeInterop.UShortVectorBase* InitUShortBase(NativeInterop.UShortVectorBase* self)
@@ -215,14 +207,12 @@ internal partial class Module1
 
     internal static unsafe short** GetShortPointers(NativeInterop.ShortVectorBase* self)
     {
-        short** result = (short**)GetShortBaseProxy(self);
-        return result;
+        return (short**)GetShortBaseProxy(self);
     }
 
     internal static unsafe NativeInterop.ShortAllocator* GetShortAllocator(NativeInterop.ShortVectorBase* self)
     {
-        NativeInterop.ShortAllocator* result = AsShortAllocator((NativeInterop.ShortVectorProxy*)self);
-        return result;
+        return AsShortAllocator((NativeInterop.ShortVectorProxy*)self);
     }
 
     internal static unsafe NativeInterop.ShortVectorBase* InitShortBase(NativeInterop.ShortVectorBase* self)
@@ -281,14 +271,12 @@ internal partial class Module1
 
     internal static unsafe byte** GetBytePointers(NativeInterop.ByteVectorBase* self)
     {
-        byte** result = (byte**)GetByteBaseProxy(self);
-        return result;
+        return (byte**)GetByteBaseProxy(self);
     }
 
     internal static unsafe NativeInterop.ByteAllocator* GetByteAllocator(NativeInterop.ByteVectorBase* self)
     {
-        NativeInterop.ByteAllocator* result = AsByteAllocator((NativeInterop.ByteVectorProxy*)self);
-        return result;
+        return AsByteAllocator((NativeInterop.ByteVectorProxy*)self);
     }
 
     internal static unsafe NativeInterop.ByteVectorBase* InitByteBase(NativeInterop.ByteVectorBase* self)
@@ -346,14 +334,12 @@ internal partial class Module1
 
     internal static unsafe meshopt_Stream** GetStreamPointers(NativeInterop.StreamVectorBase* self)
     {
-        meshopt_Stream** result = (meshopt_Stream**)GetStreamBaseProxy(self);
-        return result;
+        return (meshopt_Stream**)GetStreamBaseProxy(self);
     }
 
     internal static unsafe NativeInterop.StreamAllocator* GetStreamAllocator(NativeInterop.StreamVectorBase* self)
     {
-        NativeInterop.StreamAllocator* result = AsStreamAllocator((NativeInterop.StreamVectorProxy*)self);
-        return result;
+        return AsStreamAllocator((NativeInterop.StreamVectorProxy*)self);
     }
 
     internal static unsafe NativeInterop.StreamVectorBase* InitStreamBase(NativeInterop.StreamVectorBase* self)
@@ -426,20 +412,17 @@ internal partial class Module1
         {
             inside = 0;
         }
-        bool result = inside != 0;
-        return result;
+        return inside != 0;
     }
 
     internal static unsafe uint** GetUIntPointers(NativeInterop.UIntVectorBase* self)
     {
-        uint** result = (uint**)GetUIntBaseProxy(self);
-        return result;
+        return (uint**)GetUIntBaseProxy(self);
     }
 
     internal static unsafe NativeInterop.UIntAllocator* GetUIntAllocator(NativeInterop.UIntVectorBase* self)
     {
-        NativeInterop.UIntAllocator* result = AsUIntAllocator((NativeInterop.UIntVectorProxy*)self);
-        return result;
+        return AsUIntAllocator((NativeInterop.UIntVectorProxy*)self);
     }
 
     internal static unsafe NativeInterop.UIntVectorBase* InitUIntBase(NativeInterop.UIntVectorBase* self)
@@ -523,8 +506,7 @@ internal partial class Module1
 
     internal static unsafe NativeInterop.UShortAllocator* AsUShortAllocator(NativeInterop.UShortVectorProxy* self)
     {
-        NativeInterop.UShortAllocator* result = (NativeInterop.UShortAllocator*)self;
-        return result;
+        return (NativeInterop.UShortAllocator*)self;
     }
 
     internal static unsafe void DeallocateUShorts(NativeInterop.UShortAllocator* self, ushort* _Ptr, ulong _Count)
@@ -534,14 +516,12 @@ internal partial class Module1
 
     internal static unsafe ushort* AllocateUShorts(NativeInterop.UShortAllocator* self, ulong _Count)
     {
-        ushort* result = AllocateUShortBlock((NativeInterop.UShortAllocatorBase*)self, _Count);
-        return result;
+        return AllocateUShortBlock((NativeInterop.UShortAllocatorBase*)self, _Count);
     }
 
     internal static unsafe NativeInterop.UShortBaseAlloc* GetUShortBaseProxy(NativeInterop.UShortVectorBase* self)
     {
-        NativeInterop.UShortBaseAlloc* result = AsUShortBaseAlloc((NativeInterop.UShortVectorProxy*)self);
-        return result;
+        return AsUShortBaseAlloc((NativeInterop.UShortVectorProxy*)self);
     }
 
     internal static unsafe void ClearUShortBase(NativeInterop.UShortVectorBase* self)
@@ -564,8 +544,7 @@ internal partial class Module1
 
     internal static unsafe NativeInterop.ShortAllocator* AsShortAllocator(NativeInterop.ShortVectorProxy* self)
     {
-        NativeInterop.ShortAllocator* result = (NativeInterop.ShortAllocator*)self;
-        return result;
+        return (NativeInterop.ShortAllocator*)self;
     }
 
     internal static unsafe void DeallocateShorts(NativeInterop.ShortAllocator* self, short* _Ptr, ulong _Count)
@@ -575,14 +554,12 @@ internal partial class Module1
 
     internal static unsafe short* AllocateShorts(NativeInterop.ShortAllocator* self, ulong _Count)
     {
-        short* result = AllocateShortBlock((NativeInterop.ShortAllocatorBase*)self, _Count);
-        return result;
+        return AllocateShortBlock((NativeInterop.ShortAllocatorBase*)self, _Count);
     }
 
     internal static unsafe NativeInterop.ShortBaseAlloc* GetShortBaseProxy(NativeInterop.ShortVectorBase* self)
     {
-        NativeInterop.ShortBaseAlloc* result = AsShortBaseAlloc((NativeInterop.ShortVectorProxy*)self);
-        return result;
+        return AsShortBaseAlloc((NativeInterop.ShortVectorProxy*)self);
     }
 
     internal static unsafe void ClearShortBase(NativeInterop.ShortVectorBase* self)
@@ -605,8 +582,7 @@ internal partial class Module1
 
     internal static unsafe NativeInterop.ByteAllocator* AsByteAllocator(NativeInterop.ByteVectorProxy* self)
     {
-        NativeInterop.ByteAllocator* result = (NativeInterop.ByteAllocator*)self;
-        return result;
+        return (NativeInterop.ByteAllocator*)self;
     }
 
     internal static unsafe void DeallocateBytes(NativeInterop.ByteAllocator* self, byte* _Ptr, ulong _Count)
@@ -616,14 +592,12 @@ internal partial class Module1
 
     internal static unsafe byte* AllocateBytes(NativeInterop.ByteAllocator* self, ulong _Count)
     {
-        byte* result = AllocateByteBlock((NativeInterop.ByteAllocatorBase*)self, _Count);
-        return result;
+        return AllocateByteBlock((NativeInterop.ByteAllocatorBase*)self, _Count);
     }
 
     internal static unsafe NativeInterop.ByteBaseAlloc* GetByteBaseProxy(NativeInterop.ByteVectorBase* self)
     {
-        NativeInterop.ByteBaseAlloc* result = AsByteBaseAlloc((NativeInterop.ByteVectorProxy*)self);
-        return result;
+        return AsByteBaseAlloc((NativeInterop.ByteVectorProxy*)self);
     }
 
     internal static unsafe void ClearByteBase(NativeInterop.ByteVectorBase* self)
@@ -646,8 +620,7 @@ internal partial class Module1
 
     internal static unsafe NativeInterop.StreamAllocator* AsStreamAllocator(NativeInterop.StreamVectorProxy* self)
     {
-        NativeInterop.StreamAllocator* result = (NativeInterop.StreamAllocator*)self;
-        return result;
+        return (NativeInterop.StreamAllocator*)self;
     }
 
     internal static unsafe void DeallocateStreams(NativeInterop.StreamAllocator* self, meshopt_Stream* _Ptr, ulong _Count)
@@ -657,14 +630,12 @@ internal partial class Module1
 
     internal static unsafe meshopt_Stream** GetStreamLastPointers(NativeInterop.StreamVectorBase* self)
     {
-        meshopt_Stream** result = (meshopt_Stream**)GetStreamBaseAllocator(self);
-        return result;
+        return (meshopt_Stream**)GetStreamBaseAllocator(self);
     }
 
     internal static unsafe NativeInterop.StreamBaseAlloc* GetStreamBaseProxy(NativeInterop.StreamVectorBase* self)
     {
-        NativeInterop.StreamBaseAlloc* result = AsStreamBaseAlloc((NativeInterop.StreamVectorProxy*)self);
-        return result;
+        return AsStreamBaseAlloc((NativeInterop.StreamVectorProxy*)self);
     }
 
     internal static unsafe void ClearStreamBase(NativeInterop.StreamVectorBase* self)
@@ -699,8 +670,7 @@ internal partial class Module1
         {
             capacity = _Count;
         }
-        ulong result = capacity;
-        return result;
+        return capacity;
     }
 
     internal static unsafe void DestroyStreamRange(NativeInterop.FixedRecord24H* self, meshopt_Stream* _First, meshopt_Stream* _Last)
@@ -721,8 +691,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe ulong StreamSize(NativeInterop.FixedRecord24H* self)
     {
-        ulong result = (ulong)((*(long*)GetStreamLastProxy((NativeInterop.StreamVectorBase*)self) - *(long*)GetStreamLastPointers((NativeInterop.StreamVectorBase*)self)) / 24L);
-        return result;
+        return (ulong)((*(long*)GetStreamLastProxy((NativeInterop.StreamVectorBase*)self) - *(long*)GetStreamLastPointers((NativeInterop.StreamVectorBase*)self)) / 24L);
     }
 
     /// <summary>
@@ -730,14 +699,12 @@ internal partial class Module1
     /// </summary>
     internal static unsafe ulong StreamCapacityRemaining(NativeInterop.FixedRecord24H* self)
     {
-        ulong result = (ulong)((*(long*)GetStreamEndProxy((NativeInterop.StreamVectorBase*)self) - *(long*)GetStreamLastProxy((NativeInterop.StreamVectorBase*)self)) / 24L);
-        return result;
+        return (ulong)((*(long*)GetStreamEndProxy((NativeInterop.StreamVectorBase*)self) - *(long*)GetStreamLastProxy((NativeInterop.StreamVectorBase*)self)) / 24L);
     }
 
     internal static unsafe NativeInterop.UIntAllocator* AsUIntAllocator(NativeInterop.UIntVectorProxy* self)
     {
-        NativeInterop.UIntAllocator* result = (NativeInterop.UIntAllocator*)self;
-        return result;
+        return (NativeInterop.UIntAllocator*)self;
     }
 
     internal static unsafe void DeallocateUInts(NativeInterop.UIntAllocator* self, uint* _Ptr, ulong _Count)
@@ -747,14 +714,12 @@ internal partial class Module1
 
     internal static unsafe uint* AllocateUInts(NativeInterop.UIntAllocator* self, ulong _Count)
     {
-        uint* result = AllocateUIntBlock((NativeInterop.UIntAllocatorBase*)self, _Count);
-        return result;
+        return AllocateUIntBlock((NativeInterop.UIntAllocatorBase*)self, _Count);
     }
 
     internal static unsafe NativeInterop.UIntBaseAlloc* GetUIntBaseProxy(NativeInterop.UIntVectorBase* self)
     {
-        NativeInterop.UIntBaseAlloc* result = AsUIntBaseAlloc((NativeInterop.UIntVectorProxy*)self);
-        return result;
+        return AsUIntBaseAlloc((NativeInterop.UIntVectorProxy*)self);
     }
 
     internal static unsafe void ClearUIntBase(NativeInterop.UIntVectorBase* self)
@@ -777,20 +742,17 @@ internal partial class Module1
 
     internal static unsafe NativeInterop.UShortBaseAlloc* AsUShortBaseAlloc(NativeInterop.UShortVectorProxy* self)
     {
-        NativeInterop.UShortBaseAlloc* result = (NativeInterop.UShortBaseAlloc*)self;
-        return result;
+        return (NativeInterop.UShortBaseAlloc*)self;
     }
 
     internal static unsafe ulong UShortMaxCount(NativeInterop.UShortAllocator* self, NativeInterop._Nil nil)
     {
-        ulong result = UShortMaxAllocCount((NativeInterop.UShortAllocatorBase*)self);
-        return result;
+        return UShortMaxAllocCount((NativeInterop.UShortAllocatorBase*)self);
     }
 
     internal static unsafe NativeInterop.UShortAllocator* GetUShortAllocatorProxy(NativeInterop.UShortVectorBase* self)
     {
-        NativeInterop.UShortAllocator* result = AsUShortAllocatorProxy((NativeInterop.UShortVectorProxy*)self);
-        return result;
+        return AsUShortAllocatorProxy((NativeInterop.UShortVectorProxy*)self);
     }
 
     /// <summary>
@@ -799,8 +761,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe ushort* AllocateUShortBlock(NativeInterop.UShortAllocatorBase* self, ulong _Count)
     {
-        ushort* result = (ushort*)AllocateBlock(_Count, 2ul, true);
-        return result;
+        return (ushort*)AllocateBlock(_Count, 2ul, true);
     }
 
     /// <summary>
@@ -813,26 +774,22 @@ internal partial class Module1
 
     internal static unsafe NativeInterop.ShortBaseAlloc* AsShortBaseAlloc(NativeInterop.ShortVectorProxy* self)
     {
-        NativeInterop.ShortBaseAlloc* result = (NativeInterop.ShortBaseAlloc*)self;
-        return result;
+        return (NativeInterop.ShortBaseAlloc*)self;
     }
 
     internal static unsafe ulong ShortMaxCount(NativeInterop.ShortAllocator* self, NativeInterop._Nil nil)
     {
-        ulong result = ShortMaxAllocCount((NativeInterop.ShortAllocatorBase*)self);
-        return result;
+        return ShortMaxAllocCount((NativeInterop.ShortAllocatorBase*)self);
     }
 
     internal static unsafe NativeInterop.ShortAllocator* GetShortAllocatorProxy(NativeInterop.ShortVectorBase* self)
     {
-        NativeInterop.ShortAllocator* result = AsShortAllocatorProxy((NativeInterop.ShortVectorProxy*)self);
-        return result;
+        return AsShortAllocatorProxy((NativeInterop.ShortVectorProxy*)self);
     }
 
     internal static unsafe short* AllocateShortBlock(NativeInterop.ShortAllocatorBase* self, ulong _Count)
     {
-        short* result = (short*)AllocateBlock(_Count, 2ul, true);
-        return result;
+        return (short*)AllocateBlock(_Count, 2ul, true);
     }
 
     internal static unsafe void DeallocateShortBlock(NativeInterop.ShortAllocatorBase* self, short* _Ptr, ulong _Count)
@@ -842,26 +799,22 @@ internal partial class Module1
 
     internal static unsafe NativeInterop.ByteBaseAlloc* AsByteBaseAlloc(NativeInterop.ByteVectorProxy* self)
     {
-        NativeInterop.ByteBaseAlloc* result = (NativeInterop.ByteBaseAlloc*)self;
-        return result;
+        return (NativeInterop.ByteBaseAlloc*)self;
     }
 
     internal static unsafe ulong ByteMaxCount(NativeInterop.ByteAllocator* self, NativeInterop._Nil nil)
     {
-        ulong result = ByteMaxAllocCount((NativeInterop.ByteAllocatorBase*)self);
-        return result;
+        return ByteMaxAllocCount((NativeInterop.ByteAllocatorBase*)self);
     }
 
     internal static unsafe NativeInterop.ByteAllocator* GetByteAllocatorProxy(NativeInterop.ByteVectorBase* self)
     {
-        NativeInterop.ByteAllocator* result = AsByteAllocatorProxy((NativeInterop.ByteVectorProxy*)self);
-        return result;
+        return AsByteAllocatorProxy((NativeInterop.ByteVectorProxy*)self);
     }
 
     internal static unsafe byte* AllocateByteBlock(NativeInterop.ByteAllocatorBase* self, ulong _Count)
     {
-        byte* result = (byte*)AllocateBlock(_Count, 1ul, true);
-        return result;
+        return (byte*)AllocateBlock(_Count, 1ul, true);
     }
 
     internal static unsafe void DeallocateByteBlock(NativeInterop.ByteAllocatorBase* self, byte* _Ptr, ulong _Count)
@@ -871,32 +824,27 @@ internal partial class Module1
 
     internal static unsafe NativeInterop.StreamBaseAlloc* AsStreamBaseAlloc(NativeInterop.StreamVectorProxy* self)
     {
-        NativeInterop.StreamBaseAlloc* result = (NativeInterop.StreamBaseAlloc*)self;
-        return result;
+        return (NativeInterop.StreamBaseAlloc*)self;
     }
 
     internal static unsafe ulong StreamMaxCount(NativeInterop.StreamAllocator* self, NativeInterop._Nil nil)
     {
-        ulong result = StreamMaxAllocCount((NativeInterop.StreamAllocatorBase*)self);
-        return result;
+        return StreamMaxAllocCount((NativeInterop.StreamAllocatorBase*)self);
     }
 
     internal static unsafe meshopt_Stream* AllocateStreamArray(NativeInterop.StreamAllocator* self, ulong _Count)
     {
-        meshopt_Stream* result = AllocateStreamSegment((NativeInterop.StreamAllocatorBase*)self, _Count);
-        return result;
+        return AllocateStreamSegment((NativeInterop.StreamAllocatorBase*)self, _Count);
     }
 
     internal static unsafe NativeInterop.StreamBaseAlloc* GetStreamBaseAllocator(NativeInterop.StreamVectorBase* self)
     {
-        NativeInterop.StreamBaseAlloc* result = AsStreamBaseProxy((NativeInterop.StreamVectorProxy*)self);
-        return result;
+        return AsStreamBaseProxy((NativeInterop.StreamVectorProxy*)self);
     }
 
     internal static unsafe NativeInterop.StreamAllocator* GetStreamAllocatorProxy(NativeInterop.StreamVectorBase* self)
     {
-        NativeInterop.StreamAllocator* result = AsStreamAllocatorProxy((NativeInterop.StreamVectorProxy*)self);
-        return result;
+        return AsStreamAllocatorProxy((NativeInterop.StreamVectorProxy*)self);
     }
 
     /// <summary>
@@ -904,8 +852,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe ulong StreamCapacity(NativeInterop.FixedRecord24H* self)
     {
-        ulong result = (ulong)((*(long*)GetStreamEndProxy((NativeInterop.StreamVectorBase*)self) - *(long*)GetStreamLastPointers((NativeInterop.StreamVectorBase*)self)) / 24L);
-        return result;
+        return (ulong)((*(long*)GetStreamEndProxy((NativeInterop.StreamVectorBase*)self) - *(long*)GetStreamLastPointers((NativeInterop.StreamVectorBase*)self)) / 24L);
     }
 
     internal static unsafe void DeallocateStreamBlock(NativeInterop.StreamAllocatorBase* self, meshopt_Stream* _Ptr, ulong _Count)
@@ -916,26 +863,22 @@ internal partial class Module1
 
     internal static unsafe NativeInterop.UIntBaseAlloc* AsUIntBaseAlloc(NativeInterop.UIntVectorProxy* self)
     {
-        NativeInterop.UIntBaseAlloc* result = (NativeInterop.UIntBaseAlloc*)self;
-        return result;
+        return (NativeInterop.UIntBaseAlloc*)self;
     }
 
     internal static unsafe ulong UIntMaxCount(NativeInterop.UIntAllocator* self, NativeInterop._Nil nil)
     {
-        ulong result = UIntMaxAllocCount((NativeInterop.UIntAllocatorBase*)self);
-        return result;
+        return UIntMaxAllocCount((NativeInterop.UIntAllocatorBase*)self);
     }
 
     internal static unsafe NativeInterop.UIntAllocator* GetUIntAllocatorProxy(NativeInterop.UIntVectorBase* self)
     {
-        NativeInterop.UIntAllocator* result = AsUIntAllocatorProxy((NativeInterop.UIntVectorProxy*)self);
-        return result;
+        return AsUIntAllocatorProxy((NativeInterop.UIntVectorProxy*)self);
     }
 
     internal static unsafe uint* AllocateUIntBlock(NativeInterop.UIntAllocatorBase* self, ulong _Count)
     {
-        uint* result = (uint*)AllocateBlock(_Count, 4ul, true);
-        return result;
+        return (uint*)AllocateBlock(_Count, 4ul, true);
     }
 
     internal static unsafe void DeallocateUIntBlock(NativeInterop.UIntAllocatorBase* self, uint* _Ptr, ulong _Count)
@@ -946,74 +889,62 @@ internal partial class Module1
 
     internal static unsafe NativeInterop.UShortAllocator* AsUShortAllocatorProxy(NativeInterop.UShortVectorProxy* self)
     {
-        NativeInterop.UShortAllocator* result = (NativeInterop.UShortAllocator*)self;
-        return result;
+        return (NativeInterop.UShortAllocator*)self;
     }
 
     internal static unsafe ulong UShortMaxAllocCount(NativeInterop.UShortAllocatorBase* _Al)
     {
-        ulong result = UShortMaxBytes(_Al);
-        return result;
+        return UShortMaxBytes(_Al);
     }
 
     internal static unsafe NativeInterop.ShortAllocator* AsShortAllocatorProxy(NativeInterop.ShortVectorProxy* self)
     {
-        NativeInterop.ShortAllocator* result = (NativeInterop.ShortAllocator*)self;
-        return result;
+        return (NativeInterop.ShortAllocator*)self;
     }
 
     internal static unsafe ulong ShortMaxAllocCount(NativeInterop.ShortAllocatorBase* _Al)
     {
-        ulong result = ShortMaxBytes(_Al);
-        return result;
+        return ShortMaxBytes(_Al);
     }
 
     internal static unsafe NativeInterop.ByteAllocator* AsByteAllocatorProxy(NativeInterop.ByteVectorProxy* self)
     {
-        NativeInterop.ByteAllocator* result = (NativeInterop.ByteAllocator*)self;
-        return result;
+        return (NativeInterop.ByteAllocator*)self;
     }
 
     internal static unsafe ulong ByteMaxAllocCount(NativeInterop.ByteAllocatorBase* _Al)
     {
-        ulong result = ByteMaxBytes(_Al);
-        return result;
+        return ByteMaxBytes(_Al);
     }
 
     internal static unsafe NativeInterop.StreamBaseAlloc* AsStreamBaseProxy(NativeInterop.StreamVectorProxy* self)
     {
-        NativeInterop.StreamBaseAlloc* result = (NativeInterop.StreamBaseAlloc*)self;
-        return result;
+        return (NativeInterop.StreamBaseAlloc*)self;
     }
 
     internal static unsafe NativeInterop.StreamAllocator* AsStreamAllocatorProxy(NativeInterop.StreamVectorProxy* self)
     {
-        NativeInterop.StreamAllocator* result = (NativeInterop.StreamAllocator*)self;
-        return result;
+        return (NativeInterop.StreamAllocator*)self;
     }
 
     internal static unsafe ulong StreamMaxAllocCount(NativeInterop.StreamAllocatorBase* _Al)
     {
-        ulong result = StreamMaxBytes(_Al);
-        return result;
+        return StreamMaxBytes(_Al);
     }
 
     internal static unsafe meshopt_Stream* AllocateStreamSegment(NativeInterop.StreamAllocatorBase* self, ulong _Count)
     {
-        meshopt_Stream* result = (meshopt_Stream*)AllocateBlock(_Count, 24ul, true);
-        return result;
+        return (meshopt_Stream*)AllocateBlock(_Count, 24ul, true);
     }
 
     internal static unsafe NativeInterop.UIntAllocator* AsUIntAllocatorProxy(NativeInterop.UIntVectorProxy* self)
     {
-        NativeInterop.UIntAllocator* result = (NativeInterop.UIntAllocator*)self;
-        return result;
+        return (NativeInterop.UIntAllocator*)self;
     }
 
     internal static unsafe ulong UIntMaxAllocCount(NativeInterop.UIntAllocatorBase* _Al)
     {
-        ulong result = UIntMaxBytes(_Al);
-        return result;
+        return UIntMaxBytes(_Al);
     }
 
     /// <summary>
@@ -1022,32 +953,27 @@ internal partial class Module1
     /// </summary>
     internal static unsafe ulong UShortMaxBytes(NativeInterop.UShortAllocatorBase* self)
     {
-        ulong result = (ulong.MaxValue>>1);
-        return result;
+        return (ulong.MaxValue>>1);
     }
 
     internal static unsafe ulong ShortMaxBytes(NativeInterop.ShortAllocatorBase* self)
     {
-        ulong result = (ulong.MaxValue>>1);
-        return result;
+        return (ulong.MaxValue>>1);
     }
 
     internal static unsafe ulong ByteMaxBytes(NativeInterop.ByteAllocatorBase* self)
     {
-        ulong result = ulong.MaxValue;
-        return result;
+        return ulong.MaxValue;
     }
 
     internal static unsafe ulong StreamMaxBytes(NativeInterop.StreamAllocatorBase* self)
     {
-        ulong result = 768614336404564650ul;
-        return result;
+        return 768614336404564650ul;
     }
 
     internal static unsafe ulong UIntMaxBytes(NativeInterop.UIntAllocatorBase* self)
     {
-        ulong result = 4611686018427387903ul;
-        return result;
+        return 4611686018427387903ul;
     }
 
     /// <summary>
@@ -1057,14 +983,12 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int DecodeIndexBufferInt16(short* destination, ulong index_count, byte* buffer, ulong buffer_size)
     {
-        int result = meshopt_decodeIndexBuffer((void*)destination, index_count, 2ul, buffer, buffer_size);
-        return result;
+        return meshopt_decodeIndexBuffer((void*)destination, index_count, 2ul, buffer, buffer_size);
     }
 
     internal static unsafe int DecodeIndexBufferUInt16(ushort* destination, ulong index_count, byte* buffer, ulong buffer_size)
     {
-        int result = meshopt_decodeIndexBuffer((void*)destination, index_count, 2ul, buffer, buffer_size);
-        return result;
+        return meshopt_decodeIndexBuffer((void*)destination, index_count, 2ul, buffer, buffer_size);
     }
 
     /// <summary>
@@ -1072,8 +996,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int DecodeIndexBufferUInt32(uint* destination, ulong index_count, byte* buffer, ulong buffer_size)
     {
-        int result = meshopt_decodeIndexBuffer((void*)destination, index_count, 4ul, buffer, buffer_size);
-        return result;
+        return meshopt_decodeIndexBuffer((void*)destination, index_count, 4ul, buffer, buffer_size);
     }
 
     /// <summary>
@@ -1082,14 +1005,12 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int DecodeIndexSequenceInt16(short* destination, ulong index_count, byte* buffer, ulong buffer_size)
     {
-        int result = meshopt_decodeIndexSequence((void*)destination, index_count, 2ul, buffer, buffer_size);
-        return result;
+        return meshopt_decodeIndexSequence((void*)destination, index_count, 2ul, buffer, buffer_size);
     }
 
     internal static unsafe int DecodeIndexSequenceUInt16(ushort* destination, ulong index_count, byte* buffer, ulong buffer_size)
     {
-        int result = meshopt_decodeIndexSequence((void*)destination, index_count, 2ul, buffer, buffer_size);
-        return result;
+        return meshopt_decodeIndexSequence((void*)destination, index_count, 2ul, buffer, buffer_size);
     }
 
     /// <summary>
@@ -1097,8 +1018,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int DecodeIndexSequenceUInt32(uint* destination, ulong index_count, byte* buffer, ulong buffer_size)
     {
-        int result = meshopt_decodeIndexSequence((void*)destination, index_count, 4ul, buffer, buffer_size);
-        return result;
+        return meshopt_decodeIndexSequence((void*)destination, index_count, 4ul, buffer, buffer_size);
     }
 
     internal static unsafe void ZeroIntRange(int* _First, ulong _Count, NativeInterop.IntAllocator* _Al)
@@ -1127,20 +1047,17 @@ internal partial class Module1
 
     internal static unsafe meshopt_Stream* PassStreamValue(meshopt_Stream* _Val)
     {
-        meshopt_Stream* result = _Val;
-        return result;
+        return _Val;
     }
 
     internal static unsafe meshopt_Stream* PassStreamPointer(meshopt_Stream* _Ptr)
     {
-        meshopt_Stream* result = _Ptr;
-        return result;
+        return _Ptr;
     }
 
     internal static unsafe meshopt_Stream* PassStreamArg(meshopt_Stream* _Arg)
     {
-        meshopt_Stream* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe void ConstructStreamAt(NativeInterop.StreamAllocator* allocator, meshopt_Stream* _Ptr, meshopt_Stream* value)
@@ -1156,8 +1073,7 @@ internal partial class Module1
 
     internal static unsafe NativeInterop.NarrowString* PassNarrowString(NativeInterop.NarrowString* _Arg)
     {
-        NativeInterop.NarrowString* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     /// <summary>
@@ -1219,8 +1135,7 @@ internal partial class Module1
 
     internal static unsafe meshopt_Stream* EmplaceStreamRange(NativeInterop.FixedRecord24H* self, meshopt_Stream* _First, meshopt_Stream* _Last, meshopt_Stream* _Ptr)
     {
-        meshopt_Stream* result = UninitializedMoveStreams(_First, _Last, _Ptr, GetStreamAllocator((NativeInterop.StreamVectorBase*)self));
-        return result;
+        return UninitializedMoveStreams(_First, _Last, _Ptr, GetStreamAllocator((NativeInterop.StreamVectorBase*)self));
     }
 
     internal static unsafe void DestroyStreamRangeAlloc(meshopt_Stream* _First, meshopt_Stream* _Last, NativeInterop.StreamAllocator* _Al)
@@ -1308,8 +1223,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe NativeInterop.NarrowString* AppendNarrowSpan(NativeInterop.NarrowString* self, ulong _Off, sbyte* _Ptr)
     {
-        NativeInterop.NarrowString* result = AppendNarrowSpan(self, _Off, _Ptr, NarrowLength(_Ptr));
-        return result;
+        return AppendNarrowSpan(self, _Off, _Ptr, NarrowLength(_Ptr));
     }
 
     internal static unsafe NativeInterop.NarrowStringView* PassNarrowStringView(NativeInterop.NarrowStringView* self)
@@ -1344,8 +1258,7 @@ internal partial class Module1
 
     internal static unsafe NativeInterop.NarrowString* PassNarrowStringCopy(NativeInterop.NarrowString* _Arg)
     {
-        NativeInterop.NarrowString* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe void ZeroIntBlock(int* _First, ulong _Count, NativeInterop.IntAllocator* allocator, NativeInterop.AllocTag tag)

@@ -68,14 +68,12 @@ internal partial class Module1
 
 	internal unsafe static sbyte* PassThroughSBytePtr(sbyte* _Src)
 	{
-		var result = _Src;
-		return result;
+		return _Src;
 	}
 
 	internal unsafe static meshopt_Stream* PassThroughStreamPtr(meshopt_Stream* _Src)
 	{
-		var result = _Src;
-		return result;
+		return _Src;
 	}
 
 	/// <summary>
@@ -85,14 +83,12 @@ internal partial class Module1
 	internal unsafe static meshopt_Stream** StorePointer(meshopt_Stream** _Dest, meshopt_Stream* _Src)
 	{
 		*(long*)_Dest = (long)_Src;
-		var result = _Dest;
-		return result;
+		return _Dest;
 	}
 
 	internal unsafe static NativeInterop.NarrowStringView* PassThroughValuePtr(NativeInterop.NarrowStringView* _Arg)
 	{
-		var result = _Arg;
-		return result;
+		return _Arg;
 	}
 
 	/// <summary>
@@ -108,8 +104,7 @@ internal partial class Module1
 
 	internal unsafe static NativeInterop._Really_trivial_ptr_iterator_tag* ForwardIteratorTag(NativeInterop._Really_trivial_ptr_iterator_tag* self, meshopt_Stream** first, meshopt_Stream** last)
 	{
-		var result = self;
-		return result;
+		return self;
 	}
 
 	/// <summary>
@@ -118,8 +113,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static meshopt_Stream* CopyStreamRange(meshopt_Stream* _First, meshopt_Stream* _Last, meshopt_Stream* _Dest, NativeInterop.StreamAllocator* allocator, NativeInterop._Really_trivial_ptr_iterator_tag iteratorTag, NativeInterop.AllocTag tag)
 	{
-		var result = bva(_First, _Last, _Dest);
-		return result;
+		return bva(_First, _Last, _Dest);
 	}
 
 	internal unsafe static NativeInterop.NarrowValueBase* AssignValue(NativeInterop.NarrowValueBase* self, NativeInterop.NarrowStringView* _Right)
@@ -150,8 +144,7 @@ internal partial class Module1
 
 	internal unsafe static argparser.option** GetFirstOptionSlot(NativeInterop.OptionVectorBase* self)
 	{
-		var result = (argparser.option**)(GetOptionVectorBase(self));
-		return result;
+		return (argparser.option**)(GetOptionVectorBase(self));
 	}
 
 	/// <summary>
@@ -178,14 +171,12 @@ internal partial class Module1
 
 	internal unsafe static NativeInterop.WideString** GetFirstNodePtr(NativeInterop.NodeVectorBase* self)
 	{
-		var result = (NativeInterop.WideString**)(GetNodeHead(self));
-		return result;
+		return (NativeInterop.WideString**)(GetNodeHead(self));
 	}
 
 	internal unsafe static NativeInterop.NodeAllocator* GetNodeAllocator(NativeInterop.NodeVectorBase* self)
 	{
-		var result = CastToNodeBase((NativeInterop.NodeVectorPair*)(self));
-		return result;
+		return CastToNodeBase((NativeInterop.NodeVectorPair*)(self));
 	}
 
 	/// <summary>
@@ -213,8 +204,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static ulong GetNodeCount(NativeInterop.FixedRecord24L* self)
 	{
-		var result = (ulong)((*(long*)(dsv((NativeInterop.NodeVectorBase*)(self))) - *(long*)(GetNodeBuffer((NativeInterop.NodeVectorBase*)(self))) >> 5));
-		return result;
+		return (ulong)((*(long*)(dsv((NativeInterop.NodeVectorBase*)(self))) - *(long*)(GetNodeBuffer((NativeInterop.NodeVectorBase*)(self))) >> 5));
 	}
 
 	internal unsafe static void DeallocateOptions(NativeInterop.OptionAllocator* self, argparser.option* _Ptr, ulong _Count)
@@ -224,14 +214,12 @@ internal partial class Module1
 
 	internal unsafe static NativeInterop.OptionVectorValue* GetOptionVectorBase(NativeInterop.OptionVectorBase* self)
 	{
-		var result = CastToOptionVector((NativeInterop.OptionVectorPair*)(self));
-		return result;
+		return CastToOptionVector((NativeInterop.OptionVectorPair*)(self));
 	}
 
 	internal unsafe static NativeInterop.OptionAllocator* GetOptionAllocator(NativeInterop.OptionVectorBase* self)
 	{
-		var result = CastToOptionAllocator((NativeInterop.OptionVectorPair*)(self));
-		return result;
+		return CastToOptionAllocator((NativeInterop.OptionVectorPair*)(self));
 	}
 
 	internal unsafe static void ResetOptionBase(NativeInterop.OptionVectorBase* self)
@@ -246,8 +234,7 @@ internal partial class Module1
 
 	internal unsafe static NativeInterop.NodeAllocator* CastToNodeBase(NativeInterop.NodeVectorPair* self)
 	{
-		var result = (NativeInterop.NodeAllocator*)(self);
-		return result;
+		return (NativeInterop.NodeAllocator*)(self);
 	}
 
 	internal unsafe static void DeallocateNodes(NativeInterop.NodeAllocator* self, NativeInterop.WideString* _Ptr, ulong _Count)
@@ -257,32 +244,27 @@ internal partial class Module1
 
 	internal unsafe static NativeInterop.WideString* AllocateNodes(NativeInterop.NodeAllocator* self, ulong _Count)
 	{
-		var result = AllocateNodeBlock((NativeInterop.NodeAllocatorImpl*)(self), _Count);
-		return result;
+		return AllocateNodeBlock((NativeInterop.NodeAllocatorImpl*)(self), _Count);
 	}
 
 	internal unsafe static NativeInterop.WideString** GetNodeBuffer(NativeInterop.NodeVectorBase* self)
 	{
-		var result = (NativeInterop.WideString**)(GetNodeProxy(self));
-		return result;
+		return (NativeInterop.WideString**)(GetNodeProxy(self));
 	}
 
 	internal unsafe static NativeInterop.NodeVectorValue* GetNodeProxy(NativeInterop.NodeVectorBase* self)
 	{
-		var result = CastToNodeHead((NativeInterop.NodeVectorPair*)(self));
-		return result;
+		return CastToNodeHead((NativeInterop.NodeVectorPair*)(self));
 	}
 
 	internal unsafe static NativeInterop.NodeVectorValue* GetNodeHead(NativeInterop.NodeVectorBase* self)
 	{
-		var result = CastToNodeHeadAlt((NativeInterop.NodeVectorPair*)(self));
-		return result;
+		return CastToNodeHeadAlt((NativeInterop.NodeVectorPair*)(self));
 	}
 
 	internal unsafe static NativeInterop.NodeAllocator* GetNodeAllocatorRef(NativeInterop.NodeVectorBase* self)
 	{
-		var result = CastToNodeAllocator((NativeInterop.NodeVectorPair*)(self));
-		return result;
+		return CastToNodeAllocator((NativeInterop.NodeVectorPair*)(self));
 	}
 
 	internal unsafe static void ResetNodeBase(NativeInterop.NodeVectorBase* self)
@@ -327,20 +309,17 @@ internal partial class Module1
 		{
 			flags = flags | 16;
 		}
-		var result = flags;
-		return result;
+		return flags;
 	}
 
 	internal unsafe static NativeInterop.OptionVectorValue* CastToOptionVector(NativeInterop.OptionVectorPair* self)
 	{
-		var result = (NativeInterop.OptionVectorValue*)(self);
-		return result;
+		return (NativeInterop.OptionVectorValue*)(self);
 	}
 
 	internal unsafe static NativeInterop.OptionAllocator* CastToOptionAllocator(NativeInterop.OptionVectorPair* self)
 	{
-		var result = (NativeInterop.OptionAllocator*)(self);
-		return result;
+		return (NativeInterop.OptionAllocator*)(self);
 	}
 
 	internal unsafe static void FreeOptionBuffer(NativeInterop.OptionAllocatorImpl* self, argparser.option* _Ptr, ulong _Count)
@@ -352,34 +331,29 @@ internal partial class Module1
 
 	internal unsafe static NativeInterop.NodeVectorValue* CastToNodeHead(NativeInterop.NodeVectorPair* self)
 	{
-		var result = (NativeInterop.NodeVectorValue*)(self);
-		return result;
+		return (NativeInterop.NodeVectorValue*)(self);
 	}
 
 	internal unsafe static NativeInterop.NodeVectorValue* CastToNodeHeadAlt(NativeInterop.NodeVectorPair* self)
 	{
-		var result = (NativeInterop.NodeVectorValue*)(self);
-		return result;
+		return (NativeInterop.NodeVectorValue*)(self);
 	}
 
 	internal unsafe static NativeInterop.NodeAllocator* CastToNodeAllocator(NativeInterop.NodeVectorPair* self)
 	{
-		var result = (NativeInterop.NodeAllocator*)(self);
-		return result;
+		return (NativeInterop.NodeAllocator*)(self);
 	}
 
 	internal unsafe static ulong GetNodeMaxCount(NativeInterop.NodeAllocator* self, NativeInterop._Nil nil)
 	{
-		var result = GetNodeAllocatorMax((NativeInterop.NodeAllocatorImpl*)(self));
-		return result;
+		return GetNodeAllocatorMax((NativeInterop.NodeAllocatorImpl*)(self));
 	}
 
 	internal unsafe static NativeInterop.WideString* AllocateNodeBlock(NativeInterop.NodeAllocatorImpl* self, ulong _Count)
 	{
 		// Requests _Count elements of 32 bytes each from bhq, the same size that FreeNodeBlock
 		// releases.
-		var result = (NativeInterop.WideString*)(bhq(_Count, 32, true));
-		return result;
+		return (NativeInterop.WideString*)(bhq(_Count, 32, true));
 	}
 
 	internal unsafe static void FreeNodeBlock(NativeInterop.NodeAllocatorImpl* self, NativeInterop.WideString* _Ptr, ulong _Count)
@@ -389,21 +363,18 @@ internal partial class Module1
 
 	internal unsafe static ulong GetNodeAllocatorMax(NativeInterop.NodeAllocatorImpl* _Al)
 	{
-		var result = GetMaxAllocationSize(_Al);
-		return result;
+		return GetMaxAllocationSize(_Al);
 	}
 
 	internal unsafe static ulong GetMaxAllocationSize(NativeInterop.NodeAllocatorImpl* self)
 	{
 		// The largest node count, 2^59 - 1, so that count * 32 stays within a 64-bit byte size.
-		ulong result = 576460752303423487;
-		return result;
+		return 576460752303423487;
 	}
 
 	internal unsafe static NativeInterop.InputStream* ExtractString(NativeInterop.InputStream* _Istr, NativeInterop.NarrowString* _Str)
 	{
-		var result = dti(PassThroughStream(_Istr), _Str);
-		return result;
+		return dti(PassThroughStream(_Istr), _Str);
 	}
 
 	internal unsafe static void DestroyOptionElements(argparser.option* _First, argparser.option* _Last, NativeInterop.OptionAllocator* _Al)
@@ -420,8 +391,7 @@ internal partial class Module1
 
 	internal unsafe static NativeInterop.InputStream* PassThroughStream(NativeInterop.InputStream* _Arg)
 	{
-		var result = _Arg;
-		return result;
+		return _Arg;
 	}
 
 	internal unsafe static void DestroyOptionElementsImpl(argparser.option* first, argparser.option* last, NativeInterop.OptionAllocator* allocator, NativeInterop.AllocTag tag)
@@ -435,21 +405,18 @@ internal partial class Module1
 
 	internal unsafe static NativeInterop.WideString* PassThroughNodePtr(NativeInterop.WideString* _Src)
 	{
-		var result = _Src;
-		return result;
+		return _Src;
 	}
 
 	internal unsafe static NativeInterop.WideString** StoreNodePointer(NativeInterop.WideString** _Dest, NativeInterop.WideString* _Src)
 	{
 		*(long*)_Dest = (long)_Src;
-		var result = _Dest;
-		return result;
+		return _Dest;
 	}
 
 	internal unsafe static NativeInterop.WideString* PassThroughNodeAddress(NativeInterop.WideString* _Ptr)
 	{
-		var result = _Ptr;
-		return result;
+		return _Ptr;
 	}
 
 	internal unsafe static void DeallocateNode(NativeInterop.NodeAllocator* self, NativeInterop.WideString* _Ptr)
@@ -478,21 +445,18 @@ internal partial class Module1
 		{
 			delete(self, 32);
 		}
-		void* result = &*self;
-		return result;
+		return &*self;
 	}
 
 	internal unsafe static ulong GetStringLength(NativeInterop.NarrowString* self)
 	{
-		var result = (ulong)((*(long*)(bki((NativeInterop.NarrowStringBase*)(self)))));
-		return result;
+		return (ulong)((*(long*)(bki((NativeInterop.NarrowStringBase*)(self)))));
 	}
 
 	internal unsafe static sbyte LoadCharFromInt(int* _Meta)
 	{
 		// Narrows the int to its low byte; higher bits are dropped.
-		var result = (sbyte)(*_Meta);
-		return result;
+		return (sbyte)(*_Meta);
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -530,8 +494,7 @@ internal partial class Module1
 	/// </summary>
 	internal static int GetInvalidIndex()
 	{
-		var result = -1;
-		return result;
+		return -1;
 	}
 
 	internal unsafe static void RethrowAllocFailure(NativeInterop.bad_alloc* self)
@@ -554,8 +517,7 @@ internal partial class Module1
 
 	internal unsafe static NativeInterop.WideAllocator* PassThroughWideRef(NativeInterop.WideAllocator* _Arg)
 	{
-		var result = _Arg;
-		return result;
+		return _Arg;
 	}
 
 	internal unsafe static NativeInterop.WideStringBase* ConstructWideString(NativeInterop.WideStringBase* self, NativeInterop.WideAllocator* _Al)
@@ -567,8 +529,7 @@ internal partial class Module1
 
 	internal unsafe static NativeInterop.WideAllocator* PassThroughWideSource(NativeInterop.WideAllocator* _Arg)
 	{
-		var result = _Arg;
-		return result;
+		return _Arg;
 	}
 
 	internal unsafe static NativeInterop.WideStringValue._Bxty* PassThroughBuffer(NativeInterop.WideStringValue._Bxty* self)
@@ -621,8 +582,7 @@ internal partial class Module1
 	{
 		CheckStringOffset(self, _Off);
 		cac(self, _Off);
-		var result = self;
-		return result;
+		return self;
 	}
 
 	/// <summary>
@@ -643,8 +603,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static char* wmemmove(char* _S1, char* _S2, ulong _N)
 	{
-		var result = (char*)(memmove(_S1, _S2, _N * 2));
-		return result;
+		return (char*)(memmove(_S1, _S2, _N * 2));
 	}
 
 	/// <summary>
@@ -662,39 +621,33 @@ internal partial class Module1
 		{
 			moved = wmemmove(_First1, _First2, _Count);
 		}
-		var result = moved;
-		return result;
+		return moved;
 	}
 
 	internal unsafe static ulong GetWideMaxSize(NativeInterop.WideAllocatorImpl* self)
 	{
 		// Maximum wide allocation count, 2^63 - 1.
-		ulong result = 9223372036854775807;
-		return result;
+		return 9223372036854775807;
 	}
 
 	internal unsafe static ulong GetWideAllocMax(NativeInterop.WideAllocatorImpl* _Al)
 	{
-		var result = GetWideMaxSize(_Al);
-		return result;
+		return GetWideMaxSize(_Al);
 	}
 
 	internal unsafe static ulong GetWideMaxCount(NativeInterop.WideAllocator* self, NativeInterop._Nil nil)
 	{
-		var result = GetWideAllocMax((NativeInterop.WideAllocatorImpl*)(self));
-		return result;
+		return GetWideAllocMax((NativeInterop.WideAllocatorImpl*)(self));
 	}
 
 	internal unsafe static NativeInterop.WideAllocator* CastToWideRef(NativeInterop.WideStringPair* self)
 	{
-		var result = (NativeInterop.WideAllocator*)(self);
-		return result;
+		return (NativeInterop.WideAllocator*)(self);
 	}
 
 	internal unsafe static NativeInterop.WideAllocator* GetWideRefBase(NativeInterop.WideStringBase* self)
 	{
-		var result = CastToWideRef((NativeInterop.WideStringPair*)(self));
-		return result;
+		return CastToWideRef((NativeInterop.WideStringPair*)(self));
 	}
 
 	/// <summary>
@@ -720,14 +673,12 @@ internal partial class Module1
 
 	internal unsafe static char* AllocateWideChars(NativeInterop.WideAllocatorImpl* self, ulong _Count)
 	{
-		var result = (char*)(bhq(_Count, 2, true));
-		return result;
+		return (char*)(bhq(_Count, 2, true));
 	}
 
 	internal unsafe static char* AllocateWideCharsFor(NativeInterop.WideAllocator* self, ulong _Count)
 	{
-		var result = AllocateWideChars((NativeInterop.WideAllocatorImpl*)(self), _Count);
-		return result;
+		return AllocateWideChars((NativeInterop.WideAllocatorImpl*)(self), _Count);
 	}
 
 	/// <summary>
@@ -750,8 +701,7 @@ internal partial class Module1
 
 	internal unsafe static char** PassThroughPointerRef(char** _Arg)
 	{
-		var result = _Arg;
-		return result;
+		return _Arg;
 	}
 
 	internal unsafe static void AllocateAndCopyPointerWide(NativeInterop.WideAllocator* self, char** _Ptr, char** source)
@@ -775,14 +725,12 @@ internal partial class Module1
 
 	internal unsafe static char** PassThroughPointerValue(char** _Val)
 	{
-		var result = _Val;
-		return result;
+		return _Val;
 	}
 
 	internal unsafe static NativeInterop.WideStringValue._Bxty* GetBufferData(NativeInterop.WideStringBase* self)
 	{
-		var result = (NativeInterop.WideStringValue._Bxty*)(GetBufferPointer(self));
-		return result;
+		return (NativeInterop.WideStringValue._Bxty*)(GetBufferPointer(self));
 	}
 
 	internal unsafe static void DeallocateWideChars(NativeInterop.WideAllocatorImpl* self, char* _Ptr, ulong _Count)
@@ -797,14 +745,12 @@ internal partial class Module1
 
 	internal unsafe static NativeInterop.WideAllocator* CastToWideRefAlt(NativeInterop.WideStringPair* self)
 	{
-		var result = (NativeInterop.WideAllocator*)(self);
-		return result;
+		return (NativeInterop.WideAllocator*)(self);
 	}
 
 	internal unsafe static NativeInterop.WideAllocator* GetWideRefFromBase(NativeInterop.WideStringBase* self)
 	{
-		var result = CastToWideRefAlt((NativeInterop.WideStringPair*)(self));
-		return result;
+		return CastToWideRefAlt((NativeInterop.WideStringPair*)(self));
 	}
 
 	/// <summary>
@@ -876,8 +822,7 @@ internal partial class Module1
 
 	internal unsafe static char* wmemcpy(char* _S1, char* _S2, ulong _N)
 	{
-		var result = (char*)(memcpy(_S1, _S2, _N * 2));
-		return result;
+		return (char*)(memcpy(_S1, _S2, _N * 2));
 	}
 
 	/// <summary>
@@ -894,26 +839,22 @@ internal partial class Module1
 		{
 			copied = wmemcpy(_First1, _First2, _Count);
 		}
-		var result = copied;
-		return result;
+		return copied;
 	}
 
 	internal unsafe static char* GetWideBufferPointer(NativeInterop.WideStringBase* self)
 	{
-		var result = cab(GetBufferPointer(self));
-		return result;
+		return cab(GetBufferPointer(self));
 	}
 
 	internal unsafe static NativeInterop.WideStringValue* CastToBufferBase(NativeInterop.WideStringPair* self)
 	{
-		var result = (NativeInterop.WideStringValue*)(self);
-		return result;
+		return (NativeInterop.WideStringValue*)(self);
 	}
 
 	internal unsafe static NativeInterop.WideStringValue* GetBufferPointer(NativeInterop.WideStringBase* self)
 	{
-		var result = CastToBufferBase((NativeInterop.WideStringPair*)(self));
-		return result;
+		return CastToBufferBase((NativeInterop.WideStringPair*)(self));
 	}
 
 	internal unsafe static void CopyWideChar(char* _Left, char* _Right)
@@ -923,38 +864,32 @@ internal partial class Module1
 
 	internal unsafe static char* PassThroughCharPtr(char* _Ptr)
 	{
-		var result = _Ptr;
-		return result;
+		return _Ptr;
 	}
 
 	internal unsafe static NativeInterop.WideStringValue* CastToBufferRef(NativeInterop.WideStringPair* self)
 	{
-		var result = (NativeInterop.WideStringValue*)(self);
-		return result;
+		return (NativeInterop.WideStringValue*)(self);
 	}
 
 	internal unsafe static NativeInterop.WideStringValue* GetBufferRefBase(NativeInterop.WideStringBase* self)
 	{
-		var result = CastToBufferRef((NativeInterop.WideStringPair*)(self));
-		return result;
+		return CastToBufferRef((NativeInterop.WideStringPair*)(self));
 	}
 
 	internal unsafe static char* GetBufferDataPtr(NativeInterop.WideStringBase* self)
 	{
-		var result = dtp(GetBufferRefBase(self));
-		return result;
+		return dtp(GetBufferRefBase(self));
 	}
 
 	internal unsafe static char* GetStringDataPtr(NativeInterop.WideString* self)
 	{
-		var result = GetBufferDataPtr((NativeInterop.WideStringBase*)(self));
-		return result;
+		return GetBufferDataPtr((NativeInterop.WideStringBase*)(self));
 	}
 
 	internal unsafe static sbyte* FillSBytes(sbyte* _First, ulong _Count, sbyte _Ch)
 	{
-		var result = (sbyte*)(memset(_First, _Ch, _Count));
-		return result;
+		return (sbyte*)(memset(_First, _Ch, _Count));
 	}
 
 	/// <summary>
@@ -975,8 +910,7 @@ internal partial class Module1
 			cag(self, (ulong)((*(long*)(drr((NativeInterop.NarrowStringBase*)(self))))), _Count, _Ch);
 			bkx(self, newSize);
 		}
-		var result = self;
-		return result;
+		return self;
 	}
 
 	/// <summary>
@@ -1037,15 +971,13 @@ internal partial class Module1
 		{
 			length = (long)(wcslen(_First));
 		}
-		var result = (ulong)(length);
-		return result;
+		return (ulong)(length);
 	}
 
 	internal unsafe static NativeInterop.OptionIterator* InitOptionIteratorFromVector(NativeInterop.FixedRecord24B* self, NativeInterop.OptionIterator* iterator)
 	{
 		InitOptionIterator(iterator, *GetFirstOptionSlot((NativeInterop.OptionVectorBase*)(self)), (NativeInterop._Container_base0*)(GetOptionVectorBase((NativeInterop.OptionVectorBase*)(self))));
-		var result = iterator;
-		return result;
+		return iterator;
 	}
 
 	/// <summary>
@@ -1053,14 +985,12 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static NativeInterop.WideString* GetNodeAt(NativeInterop.FixedRecord24L* self, ulong _Pos)
 	{
-		var result = (NativeInterop.WideString*)(*(long*)(GetFirstNodePtr((NativeInterop.NodeVectorBase*)(self))) + (long)(_Pos * 32));
-		return result;
+		return (NativeInterop.WideString*)(*(long*)(GetFirstNodePtr((NativeInterop.NodeVectorBase*)(self))) + (long)(_Pos * 32));
 	}
 
 	internal unsafe static NativeInterop.WideString* GetNodeAtAlt(NativeInterop.FixedRecord24L* self, ulong _Pos)
 	{
-		var result = (NativeInterop.WideString*)(*(long*)(GetNodeBuffer((NativeInterop.NodeVectorBase*)(self))) + (long)(_Pos * 32));
-		return result;
+		return (NativeInterop.WideString*)(*(long*)(GetNodeBuffer((NativeInterop.NodeVectorBase*)(self))) + (long)(_Pos * 32));
 	}
 
 	internal unsafe static NativeInterop.FixedRecord24L* ClearNodeSet(NativeInterop.FixedRecord24L* self)
@@ -1071,32 +1001,27 @@ internal partial class Module1
 
 	internal unsafe static ulong GetNodeSize(NativeInterop.WideString* self)
 	{
-		var result = (ulong)((*(long*)(byt((NativeInterop.WideStringBase*)(self)))));
-		return result;
+		return (ulong)((*(long*)(byt((NativeInterop.WideStringBase*)(self)))));
 	}
 
 	internal unsafe static NativeInterop.WideString* AssignWideCharPtr(NativeInterop.WideString* self, char* _Ptr)
 	{
-		var result = AssignWideCString(self, _Ptr);
-		return result;
+		return AssignWideCString(self, _Ptr);
 	}
 
 	internal unsafe static NativeInterop.NarrowString* AppendCString(NativeInterop.NarrowString* self, sbyte* _Ptr)
 	{
-		var result = cah(self, _Ptr, bme(_Ptr));
-		return result;
+		return cah(self, _Ptr, bme(_Ptr));
 	}
 
 	internal unsafe static NativeInterop.NarrowString* AppendString(NativeInterop.NarrowString* self, NativeInterop.NarrowString* _Right)
 	{
-		var result = cah(self, _Right, 0, zw);
-		return result;
+		return cah(self, _Right, 0, zw);
 	}
 
 	internal unsafe static NativeInterop.NarrowString* AssignStringValue(NativeInterop.NarrowString* self, NativeInterop.NarrowString* _Right)
 	{
-		var result = bkm(self, NarrowDataPointer(_Right), GetStringLength2(_Right));
-		return result;
+		return bkm(self, NarrowDataPointer(_Right), GetStringLength2(_Right));
 	}
 
 	internal unsafe static NativeInterop.OptionIterator* InitOptionIterator(NativeInterop.OptionIterator* self, argparser.option* _Parg, NativeInterop._Container_base0* _Pvector)
@@ -1121,14 +1046,12 @@ internal partial class Module1
 
 	internal unsafe static NativeInterop.WideString* AssignWideCString(NativeInterop.WideString* self, char* _Ptr)
 	{
-		var result = cbn(self, _Ptr, GetWideStringLength(_Ptr));
-		return result;
+		return cbn(self, _Ptr, GetWideStringLength(_Ptr));
 	}
 
 	internal unsafe static NativeInterop.NarrowString* AssignCString(NativeInterop.NarrowString* self, sbyte* _Ptr)
 	{
-		var result = bkm(self, _Ptr, bme(_Ptr));
-		return result;
+		return bkm(self, _Ptr, bme(_Ptr));
 	}
 
 	internal unsafe static NativeInterop.OptionConstIterator* InitOptionIteratorImpl(NativeInterop.OptionConstIterator* self, argparser.option* _Parg, NativeInterop._Container_base0* _Pvector)
@@ -1161,8 +1084,7 @@ internal partial class Module1
 			}
 			clamped = upper;
 		}
-		var result = clamped;
-		return result;
+		return clamped;
 	}
 
 	/// <summary>
@@ -1187,8 +1109,7 @@ internal partial class Module1
 			}
 			clamped = upper;
 		}
-		var result = clamped;
-		return result;
+		return clamped;
 	}
 
 	internal unsafe static NativeInterop.NodeVectorPair* ResetNodeHead(NativeInterop.NodeVectorPair* self, NativeInterop._Zero_then_variadic_args_t tag)
@@ -1225,8 +1146,7 @@ internal partial class Module1
 	internal unsafe static NativeInterop.OptionIterator* AdvanceOptionIterator(NativeInterop.OptionIterator* self, long _Off)
 	{
 		AdvanceOptionPointer((NativeInterop.OptionConstIterator*)(self), _Off);
-		var result = self;
-		return result;
+		return self;
 	}
 
 	internal unsafe static NativeInterop.NodeAllocatorImpl* PassThroughNodeAllocator(NativeInterop.NodeAllocatorImpl* self)
@@ -1240,14 +1160,12 @@ internal partial class Module1
 	internal unsafe static NativeInterop.OptionConstIterator* AdvanceOptionPointer(NativeInterop.OptionConstIterator* self, long _Off)
 	{
 		*(long*)self = (long)((*(long*)(self)) + _Off * 32);
-		var result = self;
-		return result;
+		return self;
 	}
 
 	internal unsafe static argparser.option* AllocateOptions(NativeInterop.OptionAllocator* self, ulong _Count)
 	{
-		var result = AllocateOptionBlock((NativeInterop.OptionAllocatorImpl*)(self), _Count);
-		return result;
+		return AllocateOptionBlock((NativeInterop.OptionAllocatorImpl*)(self), _Count);
 	}
 
 	internal unsafe static void ReleaseOptionRangeHook(NativeInterop.FixedRecord24B* self, argparser.option* first, argparser.option* last)
@@ -1275,8 +1193,7 @@ internal partial class Module1
 		{
 			capacity = _Count;
 		}
-		var result = capacity;
-		return result;
+		return capacity;
 	}
 
 	internal unsafe static ulong GetOptionMaxSize(NativeInterop.FixedRecord24B* self)
@@ -1292,8 +1209,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static ulong GetOptionCount(NativeInterop.FixedRecord24B* self)
 	{
-		var result = (ulong)((*(long*)(dsz((NativeInterop.OptionVectorBase*)(self))) - *(long*)(GetOptionsFirstSlot((NativeInterop.OptionVectorBase*)(self))) >> 5));
-		return result;
+		return (ulong)((*(long*)(dsz((NativeInterop.OptionVectorBase*)(self))) - *(long*)(GetOptionsFirstSlot((NativeInterop.OptionVectorBase*)(self))) >> 5));
 	}
 
 	/// <summary>
@@ -1301,111 +1217,93 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static ulong GetOptionReserved(NativeInterop.FixedRecord24B* self)
 	{
-		var result = (ulong)((*(long*)(dsy((NativeInterop.OptionVectorBase*)(self))) - *(long*)(dsz((NativeInterop.OptionVectorBase*)(self))) >> 5));
-		return result;
+		return (ulong)((*(long*)(dsy((NativeInterop.OptionVectorBase*)(self))) - *(long*)(dsz((NativeInterop.OptionVectorBase*)(self))) >> 5));
 	}
 
 	internal unsafe static ulong GetOptionMaxCount(NativeInterop.OptionAllocator* self, NativeInterop._Nil nil)
 	{
-		var result = GetOptionBlockMax((NativeInterop.OptionAllocatorImpl*)(self));
-		return result;
+		return GetOptionBlockMax((NativeInterop.OptionAllocatorImpl*)(self));
 	}
 
 	internal unsafe static argparser.option** GetOptionsFirstSlot(NativeInterop.OptionVectorBase* self)
 	{
-		var result = (argparser.option**)(GetOptionVectorRef(self));
-		return result;
+		return (argparser.option**)(GetOptionVectorRef(self));
 	}
 
 	internal unsafe static NativeInterop.OptionAllocator* GetOptionAllocatorRef(NativeInterop.OptionVectorBase* self)
 	{
-		var result = CastToOptionAllocatorAlt((NativeInterop.OptionVectorPair*)(self));
-		return result;
+		return CastToOptionAllocatorAlt((NativeInterop.OptionVectorPair*)(self));
 	}
 
 	internal unsafe static ulong GetOptionSizeUsed(NativeInterop.FixedRecord24B* self)
 	{
-		var result = (ulong)((*(long*)(dsy((NativeInterop.OptionVectorBase*)(self))) - *(long*)(GetOptionsFirstSlot((NativeInterop.OptionVectorBase*)(self))) >> 5));
-		return result;
+		return (ulong)((*(long*)(dsy((NativeInterop.OptionVectorBase*)(self))) - *(long*)(GetOptionsFirstSlot((NativeInterop.OptionVectorBase*)(self))) >> 5));
 	}
 
 	internal unsafe static argparser.option* AllocateOptionBlock(NativeInterop.OptionAllocatorImpl* self, ulong _Count)
 	{
-		var result = (argparser.option*)(bhq(_Count, 32, true));
-		return result;
+		return (argparser.option*)(bhq(_Count, 32, true));
 	}
 
 	internal unsafe static NativeInterop.OptionAllocator* CastToOptionAllocatorAlt(NativeInterop.OptionVectorPair* self)
 	{
-		var result = (NativeInterop.OptionAllocator*)(self);
-		return result;
+		return (NativeInterop.OptionAllocator*)(self);
 	}
 
 	internal unsafe static ulong GetOptionBlockMax(NativeInterop.OptionAllocatorImpl* _Al)
 	{
-		var result = GetOptionMaxBytes(_Al);
-		return result;
+		return GetOptionMaxBytes(_Al);
 	}
 
 	internal unsafe static NativeInterop.OptionVectorValue* GetOptionVectorRef(NativeInterop.OptionVectorBase* self)
 	{
-		var result = CastToOptionVectorAlt((NativeInterop.OptionVectorPair*)(self));
-		return result;
+		return CastToOptionVectorAlt((NativeInterop.OptionVectorPair*)(self));
 	}
 
 	internal unsafe static NativeInterop.OptionVectorValue* CastToOptionVectorAlt(NativeInterop.OptionVectorPair* self)
 	{
-		var result = (NativeInterop.OptionVectorValue*)(self);
-		return result;
+		return (NativeInterop.OptionVectorValue*)(self);
 	}
 
 	internal unsafe static ulong GetOptionMaxBytes(NativeInterop.OptionAllocatorImpl* self)
 	{
 		// Maximum option count, 2^59 - 1, so the 32-byte byte size cannot go beyond 64 bits.
-		ulong result = 576460752303423487;
-		return result;
+		return 576460752303423487;
 	}
 
 	internal unsafe static argparser.option* InsertOptionRange(NativeInterop.FixedRecord24B* self, argparser.option* _First, argparser.option* _Last, argparser.option* _Ptr)
 	{
-		var result = ccz(_First, _Last, _Ptr, GetOptionAllocator((NativeInterop.OptionVectorBase*)(self)));
-		return result;
+		return ccz(_First, _Last, _Ptr, GetOptionAllocator((NativeInterop.OptionVectorBase*)(self)));
 	}
 
 	internal unsafe static argparser.option* MoveOptionRange(NativeInterop.FixedRecord24B* self, argparser.option* _First, argparser.option* _Last, argparser.option* _Ptr)
 	{
-		var result = cda(_First, _Last, _Ptr, GetOptionAllocator((NativeInterop.OptionVectorBase*)(self)));
-		return result;
+		return cda(_First, _Last, _Ptr, GetOptionAllocator((NativeInterop.OptionVectorBase*)(self)));
 	}
 
 	internal unsafe static argparser.option* PassThroughOptionPtr(argparser.option* _Src)
 	{
-		var result = _Src;
-		return result;
+		return _Src;
 	}
 
 	internal unsafe static argparser.option** StoreOptionPointer(argparser.option** _Dest, argparser.option* _Src)
 	{
 		*(long*)_Dest = (long)_Src;
-		var result = _Dest;
-		return result;
+		return _Dest;
 	}
 
 	internal unsafe static NativeInterop._Really_trivial_ptr_iterator_tag* OptionIteratorTag(NativeInterop._Really_trivial_ptr_iterator_tag* self, argparser.option** first, argparser.option** last)
 	{
-		var result = self;
-		return result;
+		return self;
 	}
 
 	internal unsafe static argparser.option* CopyOptionRange(argparser.option* _First, argparser.option* _Last, argparser.option* _Dest, NativeInterop.OptionAllocator* allocator, NativeInterop._Really_trivial_ptr_iterator_tag iteratorTag, NativeInterop.AllocTag tag)
 	{
-		var result = cdm(_First, _Last, _Dest);
-		return result;
+		return cdm(_First, _Last, _Dest);
 	}
 
 	internal unsafe static NativeInterop._Really_trivial_ptr_iterator_tag* OptionIteratorTagAlt(NativeInterop._Really_trivial_ptr_iterator_tag* self, argparser.option** first, argparser.option** last)
 	{
-		var result = self;
-		return result;
+		return self;
 	}
 }

@@ -85,7 +85,6 @@ public class Bounds2
     
     public override string ToString()
     {
-        var re = string.Format( "Bounds2([{0},{1}],[{2},{3}])", _MinX, _MinY, _MaxX, _MaxY );
-        return re;
+        return string.Format( "Bounds2([{0},{1}],[{2},{3}])", _MinX, _MinY, _MaxX, _MaxY );
     }
 }

@@ -391,7 +391,6 @@ public class Vector2
     
     public override string ToString()
     {
-        var re = string.Format( "Vector2({0},{1})", x, y );
-        return re;
+        return string.Format( "Vector2({0},{1})", x, y );
     }
 }

@@ -19,7 +19,6 @@ public static class WebPProvider
 
         // 参考
         // https://developers.google.com/speed/webp/docs/cwebp
-        int re = Module1.encode_webp( (sbyte*)pInputFilePath, (sbyte*)pOutputFilePath, quantity );
-        return re;
+        return Module1.encode_webp( (sbyte*)pInputFilePath, (sbyte*)pOutputFilePath, quantity );
     }
 }
