@@ -430,13 +430,13 @@ internal partial class Module1
     internal static extern unsafe ulong strlen(sbyte* p0);
 
     /// <summary>
-    /// Returns a status code; p2 is the quality value passed to the WebP encoder. p0 and p1 are
-    /// the UTF-16 paths of the input image (PNG, JPEG, BMP) and of the WebP file to write. 0 is
-    /// success, 1 a missing input, 2 an unreadable one, 3 a failed encode.
+    /// Returns a status code; quality is the value passed to the WebP encoder. inputFilePath and
+    /// outputFilePath are the UTF-16 paths of the input image (PNG, JPEG, BMP) and of the WebP file
+    /// to write. 0 is success, 1 a missing input, 2 an unreadable one, 3 a failed encode.
     /// </summary>
-    internal static unsafe int encode_webp(sbyte* p0, sbyte* p1, float p2)
+    internal static unsafe int encode_webp(sbyte* inputFilePath, sbyte* outputFilePath, float quality)
     {
-        var input = new string((char*)p0);
+        var input = new string((char*)inputFilePath);
         if (!File.Exists(input)) return 1;
         Bitmap image;
         try
@@ -451,13 +451,13 @@ internal partial class Module1
         {
             var pixels = image.LockBits(new Rectangle(0, 0, image.Width, image.Height), ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
             byte* webp;
-            var size = WebPEncodeBGRA((byte*)pixels.Scan0, image.Width, image.Height, pixels.Stride, p2, &webp);
+            var size = WebPEncodeBGRA((byte*)pixels.Scan0, image.Width, image.Height, pixels.Stride, quality, &webp);
             image.UnlockBits(pixels);
             if (size == 0) return 3;
             var bytes = new byte[(int)size];
             Marshal.Copy((IntPtr)webp, bytes, 0, bytes.Length);
             WebPFree(webp);
-            File.WriteAllBytes(new string((char*)p1), bytes);
+            File.WriteAllBytes(new string((char*)outputFilePath), bytes);
             return 0;
         }
     }

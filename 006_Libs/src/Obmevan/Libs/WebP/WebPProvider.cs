@@ -5,9 +5,9 @@ namespace Obmevan.Libs.WebP;
 public static class WebPProvider
 {
     /// <summary>
-    /// quantity goes to the native encoder unchanged, and its status code is returned as is.
+    /// quality goes to the native encoder unchanged, and its status code is returned as is.
     /// </summary>
-    public static unsafe int Encode(string inputFilePath, string outputFilePath, float quantity)
+    public static unsafe int Encode(string inputFilePath, string outputFilePath, float quality)
     {
         // ref: https://learn.microsoft.com/en-us/cpp/dotnet/how-to-convert-system-string-to-standard-native-string-pointer-for-cpp-cli
         using var context = new marshal_context();
@@ -19,6 +19,6 @@ public static class WebPProvider
 
         // 参考
         // https://developers.google.com/speed/webp/docs/cwebp
-        return Module1.encode_webp( (sbyte*)pInputFilePath, (sbyte*)pOutputFilePath, quantity );
+        return Module1.encode_webp( (sbyte*)pInputFilePath, (sbyte*)pOutputFilePath, quality );
     }
 }
