@@ -72,7 +72,7 @@ internal static unsafe class Module1
     /// <summary>
     /// A native zero-terminated UTF-8 string as a managed one; null for null.
     /// </summary>
-    internal static string ct(sbyte* s)
+    internal static string PtrToStringUtf8(sbyte* s)
     {
         if (s == null) return null;
         var length = 0;
@@ -81,9 +81,9 @@ internal static unsafe class Module1
     }
 
     /// <summary>
-    /// Frees a string made by marshal_context.fi.
+    /// Frees a string made by marshal_context.marshal_as.
     /// </summary>
-    internal static void ev(sbyte* s)
+    internal static void Free(sbyte* s)
     {
         Marshal.FreeHGlobal((IntPtr)s);
     }

@@ -747,7 +747,7 @@ namespace Obmevan.Libs.Proj
             // The marshal_context frees the native path buffer when the call returns.
             using marshal_context context = new marshal_context();
             bool result;
-            sbyte* nativePath = context.fi(dbPath);
+            sbyte* nativePath = context.marshal_as(dbPath);
             int status = Module1.proj_context_set_database_path(this._pj_context, nativePath, null, null);
             // Only a status of 1 from the native call counts as success. Any other value yields
             // false.
@@ -794,9 +794,9 @@ namespace Obmevan.Libs.Proj
             {
                 string result;
                 sbyte* nativePath = Module1.proj_context_get_database_path(this._pj_context);
-                // ct turns the native string into a managed string here. The pointer itself is not
-                // freed in this method.
-                result = Module1.ct(nativePath);
+                // PtrToStringUtf8 turns the native string into a managed string here. The pointer
+                // itself is not freed in this method.
+                result = Module1.PtrToStringUtf8(nativePath);
                 return result;
             }
             set
@@ -841,9 +841,9 @@ namespace Obmevan.Libs.Proj
                     // PJ_PROJ_5 selects the PROJ 5 string syntax. Because the options argument is
                     // null, the library defaults apply.
                     sbyte* projString = Module1.proj_as_proj_string(_pj_context, operation, PJ_PROJ_STRING_TYPE.PJ_PROJ_5, null);
-                    // Operations that cannot be written as a PROJ string give whatever ct returns
-                    // for a null pointer, so entries in the array may be empty or null.
-                    names[index] = Module1.ct(projString);
+                    // Operations that cannot be written as a PROJ string give whatever PtrToStringUtf8
+                    // returns for a null pointer, so entries in the array may be empty or null.
+                    names[index] = Module1.PtrToStringUtf8(projString);
                     Module1.proj_destroy(operation);
                 }
                 // The list is destroyed only after every element has been copied. Freeing it
@@ -869,7 +869,7 @@ namespace Obmevan.Libs.Proj
             else
             {
                 sbyte* wkt = Module1.proj_as_wkt(this._pj_context, p.GetNative(), PJ_WKT_TYPE.PJ_WKT2_2019, null);
-                result = Module1.ct(wkt);
+                result = Module1.PtrToStringUtf8(wkt);
             }
             return result;
         }
@@ -1027,7 +1027,7 @@ namespace msclr.interop
     }
 
     /// <summary>
-    /// Holds one native character buffer that is freed through ev on disposal. The pointer is not
+    /// Holds one native character buffer that is freed through Free on disposal. The pointer is not
     /// reset afterwards, so disposing twice passes the same pointer again.
     /// </summary>
     unsafe internal partial class NativePointer : context_node_base, IDisposable
@@ -1041,7 +1041,7 @@ namespace msclr.interop
 
         private void Release()
         {
-            Module1.ev(_ptr);
+            Module1.Free(_ptr);
         }
 
         [HandleProcessCorruptedStateExceptions]

@@ -11,7 +11,7 @@ namespace Obmevan.Libs.Proj
         {
             using (var context = new marshal_context())
             {
-                sbyte* nativePath = context.fi(searchPath);
+                sbyte* nativePath = context.marshal_as(searchPath);
                 Module1.proj_context_set_search_paths(this._pj_context, 1, &nativePath);
             }
         }
@@ -24,7 +24,7 @@ namespace Obmevan.Libs.Proj
         {
             using (var context = new marshal_context())
             {
-                PJconsts* p = Module1.proj_create(this._pj_context, context.fi(definition));
+                PJconsts* p = Module1.proj_create(this._pj_context, context.marshal_as(definition));
                 return p == null ? null : new ProjTransform(p);
             }
         }
@@ -42,7 +42,7 @@ namespace msclr.interop
         /// <summary>
         /// A zero-terminated UTF-8 copy of the text, owned by this context until it is disposed.
         /// </summary>
-        public unsafe sbyte* fi(string text)
+        public unsafe sbyte* marshal_as(string text)
         {
             if (text == null) return null;
             var bytes = Encoding.UTF8.GetBytes(text);
