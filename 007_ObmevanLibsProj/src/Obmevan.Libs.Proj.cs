@@ -22,8 +22,7 @@ namespace Obmevan.Libs.Proj
         {
             get
             {
-                string result = _name;
-                return result;
+                return _name;
             }
             set
             {
@@ -35,8 +34,7 @@ namespace Obmevan.Libs.Proj
         {
             get
             {
-                double result = _westLonDegree;
-                return result;
+                return _westLonDegree;
             }
             set
             {
@@ -48,8 +46,7 @@ namespace Obmevan.Libs.Proj
         {
             get
             {
-                double result = _southLatDegree;
-                return result;
+                return _southLatDegree;
             }
             set
             {
@@ -61,8 +58,7 @@ namespace Obmevan.Libs.Proj
         {
             get
             {
-                double result = _eastLonDegree;
-                return result;
+                return _eastLonDegree;
             }
             set
             {
@@ -74,8 +70,7 @@ namespace Obmevan.Libs.Proj
         {
             get
             {
-                double result = _northLatDegree;
-                return result;
+                return _northLatDegree;
             }
             set
             {
@@ -98,8 +93,7 @@ namespace Obmevan.Libs.Proj
         {
             get
             {
-                int result = _index;
-                return result;
+                return _index;
             }
             set
             {
@@ -111,8 +105,7 @@ namespace Obmevan.Libs.Proj
         {
             get
             {
-                string result = _name;
-                return result;
+                return _name;
             }
             set
             {
@@ -124,8 +117,7 @@ namespace Obmevan.Libs.Proj
         {
             get
             {
-                string result = _abbreviation;
-                return result;
+                return _abbreviation;
             }
             set
             {
@@ -137,8 +129,7 @@ namespace Obmevan.Libs.Proj
         {
             get
             {
-                double result = _unitConvFactor;
-                return result;
+                return _unitConvFactor;
             }
             set
             {
@@ -150,8 +141,7 @@ namespace Obmevan.Libs.Proj
         {
             get
             {
-                string result = _unitName;
-                return result;
+                return _unitName;
             }
             set
             {
@@ -163,8 +153,7 @@ namespace Obmevan.Libs.Proj
         {
             get
             {
-                string result = _unitAuthName;
-                return result;
+                return _unitAuthName;
             }
             set
             {
@@ -176,8 +165,7 @@ namespace Obmevan.Libs.Proj
         {
             get
             {
-                string result = _unitCode;
-                return result;
+                return _unitCode;
             }
             set
             {
@@ -232,8 +220,7 @@ namespace Obmevan.Libs.Proj
         {
             get
             {
-                string result = _Id;
-                return result;
+                return _Id;
             }
         }
 
@@ -241,8 +228,7 @@ namespace Obmevan.Libs.Proj
         {
             get
             {
-                string result = _Description;
-                return result;
+                return _Description;
             }
         }
 
@@ -250,8 +236,7 @@ namespace Obmevan.Libs.Proj
         {
             get
             {
-                string result = _Definition;
-                return result;
+                return _Definition;
             }
         }
 
@@ -259,8 +244,7 @@ namespace Obmevan.Libs.Proj
         {
             get
             {
-                int result = _HasInverse;
-                return result;
+                return _HasInverse;
             }
         }
 
@@ -268,8 +252,7 @@ namespace Obmevan.Libs.Proj
         {
             get
             {
-                double result = _Accuracy;
-                return result;
+                return _Accuracy;
             }
         }
     }
@@ -330,8 +313,7 @@ namespace Obmevan.Libs.Proj
         /// </summary>
         public PJconsts* GetNative()
         {
-            PJconsts* result = _Proj;
-            return result;
+            return _Proj;
         }
 
         public ProjType GetProjType()
@@ -542,8 +524,7 @@ namespace Obmevan.Libs.Proj
         {
             get
             {
-                int result = _Major;
-                return result;
+                return _Major;
             }
         }
 
@@ -551,8 +532,7 @@ namespace Obmevan.Libs.Proj
         {
             get
             {
-                int result = _Minor;
-                return result;
+                return _Minor;
             }
         }
 
@@ -560,8 +540,7 @@ namespace Obmevan.Libs.Proj
         {
             get
             {
-                int result = _Patch;
-                return result;
+                return _Patch;
             }
         }
 
@@ -569,8 +548,7 @@ namespace Obmevan.Libs.Proj
         {
             get
             {
-                string result = _Release;
-                return result;
+                return _Release;
             }
         }
 
@@ -578,8 +556,7 @@ namespace Obmevan.Libs.Proj
         {
             get
             {
-                string result = _Version;
-                return result;
+                return _Version;
             }
         }
 
@@ -587,8 +564,7 @@ namespace Obmevan.Libs.Proj
         {
             get
             {
-                string result = _SearchPath;
-                return result;
+                return _SearchPath;
             }
         }
     }
@@ -610,8 +586,7 @@ namespace Obmevan.Libs.Proj
         {
             get
             {
-                string result = _name;
-                return result;
+                return _name;
             }
             set
             {
@@ -623,8 +598,7 @@ namespace Obmevan.Libs.Proj
         {
             get
             {
-                string result = _authName;
-                return result;
+                return _authName;
             }
             set
             {
@@ -636,8 +610,7 @@ namespace Obmevan.Libs.Proj
         {
             get
             {
-                string result = _code;
-                return result;
+                return _code;
             }
             set
             {
@@ -649,8 +622,7 @@ namespace Obmevan.Libs.Proj
         {
             get
             {
-                double result = _value;
-                return result;
+                return _value;
             }
             set
             {
@@ -662,8 +634,7 @@ namespace Obmevan.Libs.Proj
         {
             get
             {
-                string result = _valueString;
-                return result;
+                return _valueString;
             }
             set
             {
@@ -675,8 +646,7 @@ namespace Obmevan.Libs.Proj
         {
             get
             {
-                double result = _unitConvFactor;
-                return result;
+                return _unitConvFactor;
             }
             set
             {
@@ -688,8 +658,7 @@ namespace Obmevan.Libs.Proj
         {
             get
             {
-                string result = _unitName;
-                return result;
+                return _unitName;
             }
             set
             {
@@ -701,8 +670,7 @@ namespace Obmevan.Libs.Proj
         {
             get
             {
-                string result = _unitAuthName;
-                return result;
+                return _unitAuthName;
             }
             set
             {
@@ -714,8 +682,7 @@ namespace Obmevan.Libs.Proj
         {
             get
             {
-                string result = _unitCode;
-                return result;
+                return _unitCode;
             }
             set
             {
@@ -727,8 +694,7 @@ namespace Obmevan.Libs.Proj
         {
             get
             {
-                string result = _unitCategory;
-                return result;
+                return _unitCategory;
             }
             set
             {
